@@ -3,8 +3,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
-using SELLELOR.Applications.Common;
-using SELLELOR.Common.FolderOperator;
 using SELLELOR.Controller.SoapController;
 using SELLELOR.Controller.SoapController.ValueObject;
 using log4net;

@@ -13,11 +13,7 @@ using SELLELOR.Controller.SoapController;
 using SELLELOR.Controller.SoapController.Exceptions;
 using SELLELOR.Controller.SoapController.ValueObject;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
-using SELLELOR.Data.SupportModels.ValueObject;
-using SELLELOR.Utility.SendFileController;
-using SELLELOR.Utility.EncryptFile;
 using SELLELOR.Applications.MainDialog.Application;
-using SELLELOR.Applications.FolderOperator.Util.Application;
 using SELLELOR.Applications.MainDialog.Application.Discovery;
 
 namespace SELLELOR.Applications.FrontPanelTemplate.GUI
@@ -851,6 +847,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 }
 
                 // Set Data to property
+                index = dataGridView_WorkflowSettings.SelectedRows[0].Index;
                 param = new SelectWorkflowParam(sender, e);
                 bPasswordLockError = false;
                 bPasswordPolicyError = false;

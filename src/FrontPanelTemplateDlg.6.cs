@@ -57,22 +57,22 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 							switch (settingsValue1.PublicityData)
 							{
 								case WorkflowSettingsValue.Publicity.ROOM_PUBLIC:
-									sPublishString = this.resmgr.GetString("IDS_ACCESS_SETTINGS_PUBLISHED");
+									sPublishString = resmgr.GetString("IDS_ACCESS_SETTINGS_PUBLISHED");
 									break;
 								case WorkflowSettingsValue.Publicity.NOT_PUBLIC:
-									sPublishString = this.resmgr.GetString("IDS_ACCESS_SETTINGS_NONE");
+									sPublishString = resmgr.GetString("IDS_ACCESS_SETTINGS_NONE");
 									break;
 							}
 							switch (settingsValue1.AccessPermissionData)
 							{
 								case WorkflowSettingsValue.AccessPermission.ALL:
-									sPermittion = this.PASSWORD;
+									sPermittion = PASSWORD;
 									break;
 								case WorkflowSettingsValue.AccessPermission.FREE:
-									sPermittion = this.FREE;
+									sPermittion = FREE;
 									break;
 								default:
-									sPermittion = this.OTHER;
+									sPermittion = OTHER;
 									break;
 							}
 						}));
@@ -82,22 +82,22 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 						switch (settingsValue1.PublicityData)
 						{
 							case WorkflowSettingsValue.Publicity.ROOM_PUBLIC:
-								sPublishString = this.resmgr.GetString("IDS_ACCESS_SETTINGS_PUBLISHED");
+								sPublishString = resmgr.GetString("IDS_ACCESS_SETTINGS_PUBLISHED");
 								break;
 							case WorkflowSettingsValue.Publicity.NOT_PUBLIC:
-								sPublishString = this.resmgr.GetString("IDS_ACCESS_SETTINGS_NONE");
+								sPublishString = resmgr.GetString("IDS_ACCESS_SETTINGS_NONE");
 								break;
 						}
 						switch (settingsValue1.AccessPermissionData)
 						{
 							case WorkflowSettingsValue.AccessPermission.ALL:
-								sPermittion = this.PASSWORD;
+								sPermittion = PASSWORD;
 								break;
 							case WorkflowSettingsValue.AccessPermission.FREE:
-								sPermittion = this.FREE;
+								sPermittion = FREE;
 								break;
 							default:
-								sPermittion = this.OTHER;
+								sPermittion = OTHER;
 								break;
 						}
 					}
@@ -156,7 +156,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				// load, the failure is recorded in getWorkflowDataError alone.
 				if (!this.bFirstLoad)
 				{
-					this.Invoke((MethodInvoker)(() => MessageBox.Show((IWin32Window)this, this.resmgr.GetString("exc_cannot_access_device"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation)));
+					this.Invoke((MethodInvoker)(() => MessageBox.Show((IWin32Window)this, resmgr.GetString("exc_cannot_access_device"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation)));
 					return false;
 				}
 				else
@@ -169,9 +169,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			FrontPanelTemplateDlg.logger.Debug((object)"FrontPanelTemplate : getWorkFlowData_from_controller() was called...");
 			ISoapContoller _SoapContoller = null;
 			if (this.m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.HP_SUPPORT)
-				_SoapContoller = new HPSoapController(this.m_deviceSettingsValue, this.nPortNum);
+				_SoapContoller = new HPSoapController(this.m_deviceSettingsValue, nPortNum);
 			else if (this.m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.SHEET_EXTENSION_SUPPORT)
-				_SoapContoller = new SESoapController(this.m_deviceSettingsValue, this.nSheetExtensionPort);
+				_SoapContoller = new SESoapController(this.m_deviceSettingsValue, nSheetExtensionPort);
 			// If neither support type matches, the controller stays null and controllerInit
 			// receives null.
 			if (!this.controllerInit(_SoapContoller, isMessageBoxEnabled))
@@ -195,7 +195,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			// If the current list starts with the IDS_QUALITY5 entry, it is the short three-entry
 			// list. Its selected index has no meaning in the default list, so index 2 is selected
 			// instead of the old index.
-			if (this.comboBox_quality_Color.Items.Count > 0 && this.comboBox_quality_Color.Items[0].ToString().Equals(this.resmgr.GetString("IDS_QUALITY5")))
+			if (this.comboBox_quality_Color.Items.Count > 0 && this.comboBox_quality_Color.Items[0].ToString().Equals(resmgr.GetString("IDS_QUALITY5")))
 				flag = true;
 			if (this.comboBox_Color_mode.SelectedIndex != 0)
 				this.comboBox_OriQuality_color.Enabled = true;
@@ -208,9 +208,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				// outputByPageCheckedChanged.
 				if (this.comboBox_filetype_Color.SelectedIndex == 3)
 				{
-					this.comboBox_quality_Color.Items.Add((object)this.resmgr.GetString("IDS_QUALITY5"));
-					this.comboBox_quality_Color.Items.Add((object)this.resmgr.GetString("IDS_QUALITY3"));
-					this.comboBox_quality_Color.Items.Add((object)this.resmgr.GetString("IDS_QUALITY1"));
+					this.comboBox_quality_Color.Items.Add((object)resmgr.GetString("IDS_QUALITY5"));
+					this.comboBox_quality_Color.Items.Add((object)resmgr.GetString("IDS_QUALITY3"));
+					this.comboBox_quality_Color.Items.Add((object)resmgr.GetString("IDS_QUALITY1"));
 					this.comboBox_quality_Color.SelectedIndex = 1;
 					this.comboBox_OriQuality_color.Enabled = false;
 					if (this.comboBox_Color_mode.SelectedIndex != 0)
@@ -228,9 +228,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			}
 			else if (this.comboBox_filetype_Color.SelectedIndex == 2)
 			{
-				this.comboBox_quality_Color.Items.Add((object)this.resmgr.GetString("IDS_QUALITY5"));
-				this.comboBox_quality_Color.Items.Add((object)this.resmgr.GetString("IDS_QUALITY3"));
-				this.comboBox_quality_Color.Items.Add((object)this.resmgr.GetString("IDS_QUALITY1"));
+				this.comboBox_quality_Color.Items.Add((object)resmgr.GetString("IDS_QUALITY5"));
+				this.comboBox_quality_Color.Items.Add((object)resmgr.GetString("IDS_QUALITY3"));
+				this.comboBox_quality_Color.Items.Add((object)resmgr.GetString("IDS_QUALITY1"));
 				this.comboBox_quality_Color.SelectedIndex = 1;
 				this.comboBox_OriQuality_color.Enabled = false;
 				this.comboBox_OriQuality_color.SelectedIndex = 0;
@@ -267,7 +267,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				int num = -1;
 				if (this.bChangedItem)
 				{
-					if (MessageBox.Show((IWin32Window)this, this.resmgr.GetString("IDS_SAVE_LIST_CHANGE_OK"), this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
+					if (MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_SAVE_LIST_CHANGE_OK"), this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
 						return;
 					flag1 = true;
 					// The selected row index is saved so the selection can be restored if the user
@@ -275,7 +275,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 					num = this.dataGridView_WorkflowSettings.SelectedRows[0].Index;
 					this.bChangedItem = false;
 				}
-				if (MessageBox.Show((IWin32Window)this, this.resmgr.GetString("IDS_REMOVE_SURE_ITEM"), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+				if (MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_REMOVE_SURE_ITEM"), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
 				{
 					if (flag1)
 					{
@@ -319,7 +319,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				}
 				else if (this.bPasswordLockError)
 				{
-					MessageBox.Show((IWin32Window)this, this.resmgr.GetString("IDS_PASSWORD_LOCK_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_PASSWORD_LOCK_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					this.bPasswordLockError = false;
 					if (this.dataGridView_WorkflowSettings.SelectedRows.Count > 0)
 					{
@@ -330,7 +330,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				}
 				else if (this.bPasswordPolicyError)
 				{
-					MessageBox.Show((IWin32Window)this, this.resmgr.GetString("IDS_PASSWORD_POLICY_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_PASSWORD_POLICY_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					this.bPasswordPolicyError = false;
 					if (this.dataGridView_WorkflowSettings.SelectedRows.Count > 0)
 					{
@@ -341,7 +341,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				}
 				else if (this.bPasswordExpiredError)
 				{
-					MessageBox.Show((IWin32Window)this, this.resmgr.GetString("IDS_PASSWORD_EXPIRED_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_PASSWORD_EXPIRED_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					this.bPasswordExpiredError = false;
 					this.Activate();
 					if (this.dataGridView_WorkflowSettings.SelectedRows.Count > 0)
@@ -355,22 +355,22 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				{
 					if (this.authenticationError)
 					{
-						MessageBox.Show((IWin32Window)this, this.resmgr.GetString("exc_authenticate_error"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show((IWin32Window)this, resmgr.GetString("exc_authenticate_error"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						this.authenticationError = false;
 					}
 					else if (this.bDeleteWorkflowError)
 					{
-						MessageBox.Show((IWin32Window)this, this.resmgr.GetString("exc_delete_error"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show((IWin32Window)this, resmgr.GetString("exc_delete_error"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						this.bDeleteWorkflowError = false;
 					}
 					else if (this.bAccessError)
 					{
-						MessageBox.Show((IWin32Window)this, this.resmgr.GetString("IDS_SET_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_SET_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						this.bAccessError = false;
 					}
 					else if (this.bMaxInfoError)
 					{
-						MessageBox.Show((IWin32Window)this, this.resmgr.GetString("exc_list_max"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show((IWin32Window)this, resmgr.GetString("exc_list_max"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						this.bMaxInfoError = false;
 					}
 					else
@@ -387,7 +387,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 					this.progressBar.Close();
 				this.Activate();
 				if (ex.ResultCode == "ACCESS_ERROR")
-					MessageBox.Show((IWin32Window)this, this.resmgr.GetString("IDS_SET_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_SET_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			catch (Exception ex)
 			{
@@ -598,7 +598,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 		{
 			try
 			{
-				string str = AppDomain.CurrentDomain.BaseDirectory + this.resmgr.GetString("help_path");
+				string str = AppDomain.CurrentDomain.BaseDirectory + resmgr.GetString("help_path");
 				// The help viewer is opened on a new, hidden Form rather than on this dialog.
 				Help.ShowHelp((Control)new Form(), str, HelpNavigator.Topic, (object)"108516.html");
 			}

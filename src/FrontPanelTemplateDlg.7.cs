@@ -10,9 +10,6 @@ using System.Collections.Generic;
 using log4net;
 
 using SELLELOR.Applications.MainDialog.Application;
-using SELLELOR.Applications.MainDialog.Application.Authentication;
-using SELLELOR.Applications.MainDialog.HelpFunc;
-using SELLELOR.Applications.SendFileController;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
 using SELLELOR.Data.SupportModels;
 using SELLELOR.Data;

@@ -15,9 +15,7 @@ using SELLELOR.Controller.SoapController.Exceptions;
 using SELLELOR.Controller.SoapController.ValueObject;
 using SELLELOR.Data.DeviceInfoData;
 using SELLELOR.Data.DeviceInfoData.ValueObject;
-using SELLELOR.Data.DeviceInfoData.DAO;
 using SELLELOR.Data.SupportModels;
-using SELLELOR.Utility.FolderOperator;
 
 using MsgBox = System.Windows.Forms.MessageBox;
 #endregion

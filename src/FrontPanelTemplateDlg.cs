@@ -163,7 +163,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         /// <summary>
         /// Defines the param
         /// </summary>
-        private SelectWorkflowParam param = new SelectWorkflowParam();
+        private SelectWorkflowParam param = new SelectWorkflowParam(null, null);
 
         /// <summary>
         /// Defines the authenticationError

@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace FrontPanelTemplate.Tests
+{
+    public class OpenDialogTests
+    {
+        [Fact]
+        public void OpensOnTheDeviceAndListsItsWorkflows()
+        {
+            using (DialogHarness h = new DialogHarness(DialogHarness.Device(
+                DialogHarness.Workflow(1, "Invoices") + DialogHarness.Workflow(2, "Contracts", "1234"))))
+            {
+                h.Open();
+                Assert.True(h.Dialog.Visible);
+                Assert.Empty(h.Messages);
+                DataGridView grid = h.Workflows;
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("1", grid.Rows[0].Cells[0].Value.ToString());
+                Assert.Equal("Invoices", grid.Rows[0].Cells[1].Value);
+                Assert.Equal("Contracts", grid.Rows[1].Cells[1].Value);
+            }
+        }
+    }
+}
