@@ -1,5 +1,5 @@
 // The start: does the host program's part and no more. It builds the device settings from the
-// command line, calls InitializeForm as the host does and runs the dialog it made.
+// command line, calls InitializeForm as the host does and shows the dialog it made.
 using System;
 using System.Windows.Forms;
 using SELLELOR.Applications.FrontPanelTemplate.GUI;
@@ -32,7 +32,7 @@ namespace FrontPanelTemplateExample
                 device.CommunicationData.strPassword = args[3];
             }
             FrontPanelTemplateDlg.InitializeForm(device, new DataSet1());
-            Application.Run(FrontPanelTemplateDlg.Instance);
+            FrontPanelTemplateDlg.Instance.ShowDialog();
         }
     }
 }

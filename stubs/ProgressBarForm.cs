@@ -111,7 +111,7 @@ namespace SELLELOR.Applications
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            // Mono reports a Hide that ends ShowDialog as a user close too; only a close by the
+            // Mono reports the close that Hide causes as a user close too; only a close by the
             // user (button or close box) counts as a cancel.
             if (e.CloseReason == CloseReason.UserClosing && !hiddenByCode)
             {
