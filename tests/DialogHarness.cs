@@ -54,7 +54,7 @@ namespace FrontPanelTemplate.Tests
                 "\" IPAddress=\"fileserver\" ShareFolder=\"scans\" LoginUser=\"scanner\" LoginPassword=\"secret\" FileName=\"scan\">" +
                 "<Scan ImageMode=\"Color\" Resolution=\"Resolution300\" OutputPerPage=\"ON\" ContinuousScan=\"OFF\" BWFileType=\"PDF\"" +
                 " BWOriginalImage=\"LOW\" ColorFileType=\"PDF\" ColorOriginalImage=\"LOW\" Quality=\"Quality60\" />" +
-                "<Control Name=\"Customer\" Category=\"List\" Instruction=\"Select an item\" MultipleSelected=\"OFF\" MustSelect=\"ON\" NewItem=\"OFF\">" +
+                "<Control Name=\"Customer\" Category=\"Text\" Instruction=\"Select an item\" MultipleSelected=\"OFF\" MustSelect=\"ON\" NewItem=\"OFF\">" +
                 "<Item>Alpha</Item><Item>Beta</Item></Control></Workflow>";
         }
 
