@@ -418,7 +418,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         #endregion
         private void comboBox_Resolution_EnabledChanged(object sender, EventArgs e)
         {
-            if (!comboBox_Resolution.Enabled)
+            if (!comboBox_Resolution.Enabled && Enabled)
             {
                 // A disabled resolution box is forced to index 3, so the list must hold at least
                 // four items, or setting SelectedIndex throws ArgumentOutOfRangeException.
