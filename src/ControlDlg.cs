@@ -102,8 +102,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
       errorProvider1 = new CustomErrorProvider(components);
       errorProvider1.ContainerControl = this;
       this.DeviceSetting = deviceSetting;
-      setDeviceDependentControls();
       resetToDefaultValues();
+      setDeviceDependentControls();
     }
 
     public ControlDlg(DeviceSettingsValue deviceSetting, List<string> controlsList)
@@ -216,9 +216,11 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
     private void setDeviceDependentControls()
     {
-      if (checkFileExist(sFileName))
+      // The messages are kept encrypted; the plain copy exists only while it is read.
+      if (new EncryptFile().DecryptDataFile(sEncFileName, sFileName) && checkFileExist(sFileName))
       {
         updateComboMessage();
+        File.Delete(sFileName);
       }
       if (this.DeviceSetting != null)
       {
@@ -262,7 +264,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
       if (checkBoxControlTitle)
       {
-        errorProvider1.BlinkRate = 0;
         errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
         errorProvider1.SetError(labelControlTitle, FrontPanelTemplateDlg.resmgr.GetString("exc_list_ovewrite"));
         // buttonOK has DialogResult OK, so None is needed to keep the dialog open on a duplicate.

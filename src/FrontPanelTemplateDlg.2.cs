@@ -63,7 +63,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         // The click handler is called directly so the button states match the new position.
         dataGridView_ItemList_Click(sender, e);
 
-        bReorderedItems = true;
+        m_Items[dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString()] = getNewItemsFromDataSet();
       } catch (Exception ex) {
         logger.Error("FrontPanelTemplateDlg : button_itemDown_Click(): ex = " + ex.Message);
 

@@ -150,7 +150,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 {
                     if (dataGridView_WorkflowDataList.RowCount <= 0)
                     {
-                        errorProvider1.BlinkRate = 0;
                         errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                         errorProvider1.SetError(labelControlList, resmgr.GetString("exc_required_item"));
                         tabControl_workflow.SelectedIndex = 1;
@@ -234,7 +233,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                                     }
                                 }
 
-                                errorProvider1.BlinkRate = 0;
                                 errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                                 errorProvider1.SetError(labelSelectionList, resmgr.GetString("exc_required_item"));
                                 bErrorSettings = true;

@@ -284,6 +284,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             this.dataGridView_WorkflowDataList.ShowCellErrors = false;
             this.dataGridView_WorkflowDataList.ShowEditingIcon = false;
             this.dataGridView_WorkflowDataList.ShowRowErrors = false;
+            this.dataGridView_WorkflowDataList.ContextMenuStrip = this.contextMenuStrip2;
             this.dataGridView_WorkflowDataList.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dataGridView_WorkflowDataList_MouseDown);
             this.dataGridView_WorkflowDataList.MouseClick += new System.Windows.Forms.MouseEventHandler(this.MouseClick_dataGridView_WorkflowDataList);
             this.dataGridView_WorkflowDataList.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridView_WorkflowDataList_CellFormatting);
@@ -942,6 +943,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             this.dataGridView_ItemList.ShowCellErrors = false;
             this.dataGridView_ItemList.ShowEditingIcon = false;
             this.dataGridView_ItemList.ShowRowErrors = false;
+            this.dataGridView_ItemList.ContextMenuStrip = this.contextMenuStrip3;
             this.dataGridView_ItemList.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dataGridView_ItemList_MouseDown);
             this.dataGridView_ItemList.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridView_ItemList_CellFormatting);
             this.dataGridView_ItemList.SelectionChanged += new System.EventHandler(this.dataGridView_ItemList_SelectionChanged);

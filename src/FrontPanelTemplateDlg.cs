@@ -1092,8 +1092,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 // a column sort.
                 dataGridView_ItemList.Columns[0].HeaderCell.SortGlyphDirection = SortOrder.None;
                 // Only the item text is swapped between the two rows; other cells stay in place.
-                // The new order is not written to m_Items here, and only bReorderedItems records
-                // that it changed.
+                // The new order is written to m_Items at once, as add, edit and delete do.
                 dataGridView_ItemList.Rows[index].Cells[ItemDlg.INDEX_ITEM].Value =
                 dataGridView_ItemList.Rows[(index - 1)].Cells[ItemDlg.INDEX_ITEM].Value
                     .ToString().Clone();
@@ -1108,7 +1107,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 // This refreshes the button states; Up is disabled once the item reaches row 0.
                 dataGridView_ItemList_Click(sender, e);
 
-                bReorderedItems = true;
+                m_Items[dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString()] = getNewItemsFromDataSet();
             } // try
             catch (Exception ex)
             {
