@@ -164,6 +164,15 @@ namespace FrontPanelTemplate.Tests
             {
                 Dialog.GetType().GetField("bChangedItem", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Dialog, false);
                 Dialog.Close();
+                // The child dialogs it keeps in fields are disposed too, so none is left for the
+                // finalizer when the test domain unloads.
+                foreach (FieldInfo f in typeof(FrontPanelTemplateDlg).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+                {
+                    if (typeof(Form).IsAssignableFrom(f.FieldType))
+                    {
+                        ((Form)f.GetValue(Dialog))?.Dispose();
+                    }
+                }
                 Dialog.Dispose();
             }
             timer.Stop();
