@@ -30,7 +30,7 @@ namespace FrontPanelTemplate.Tests
 
         [Theory]
         [InlineData("None", "AS_DISABLED", "Default", "", "", "127.0.0.1", "exc_NotInstalled")]
-        [InlineData("SheetExtension", "AS_DISABLED", "StandIn-Policy", "", "", "10.0.0.9", "exc_cannot_access_device")]
+        [InlineData("SheetExtension", "AS_DISABLED", "StandIn-Policy", "", "", "127.0.0.2", "exc_cannot_access_device")]
         [InlineData("SheetExtension", "AS_LOCAL", "Default", "bob", "wrong", "127.0.0.1", "exc_authenticate_error")]
         [InlineData("HyPAS", "AS_LOCAL", "Default", "bob", "wrong", "127.0.0.1", "exc_authenticate_error")]
         [InlineData("SheetExtension", "AS_LOCAL", "StandIn-Policy", "locked", "pw", "127.0.0.1", "IDS_PASSWORD_LOCK_ERROR")]
