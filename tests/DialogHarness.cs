@@ -124,11 +124,14 @@ namespace FrontPanelTemplate.Tests
             get { return Get<DataGridView>("dataGridView_WorkflowSettings"); }
         }
 
-        /// <summary>Selects a workflow row as a click does and waits for its settings to load.</summary>
+        /// <summary>
+        /// Selects a workflow row and waits for its settings to load. The current cell stays where it
+        /// is: under Mono moving it raises SelectionChanged twice, so a protected workflow would ask
+        /// for its password twice (a click asks once).
+        /// </summary>
         public void Select(int row)
         {
             Workflows.ClearSelection();
-            Workflows.CurrentCell = Workflows.Rows[row].Cells[1];
             Workflows.Rows[row].Selected = true;
             Pump(500);
         }

@@ -22,18 +22,6 @@ namespace FrontPanelTemplate.Tests
             return FrontPanelTemplateDlg.resmgr.GetString(key);
         }
 
-        /// <summary>
-        /// Selects one workflow row without moving the current cell: under Mono moving it raises
-        /// SelectionChanged twice, so a protected workflow would ask for its password twice (a click
-        /// asks once).
-        /// </summary>
-        private static void SelectRow(DialogHarness h, int row)
-        {
-            h.Workflows.ClearSelection();
-            h.Workflows.Rows[row].Selected = true;
-            h.Pump(300);
-        }
-
         private static void AnswerPassword(DialogHarness h, DialogResult answer, string password)
         {
             h.When<PublicityPassword>(d =>
@@ -122,7 +110,7 @@ namespace FrontPanelTemplate.Tests
                 DialogHarness.Workflow(1, "Invoices") + DialogHarness.Workflow(2, "Contracts", "1234"))))
             {
                 h.Open();
-                SelectRow(h, 0);
+                h.Select(0);
                 Assert.Equal("Invoices", h.Get<TextBox>("textBox_WorkflowName").Text);
                 Assert.Equal("fileserver", h.Get<TextBox>("textBox_IPaddress").Text);
                 Assert.Equal("scans", h.Get<TextBox>("textBox_ShareFolder").Text);
@@ -140,14 +128,14 @@ namespace FrontPanelTemplate.Tests
                 // Contracts has a share password: Cancel, then the right password (a wrong one:
                 // DeviceErrorTests.AWrongSharePasswordOpensAndDeletesNothing).
                 AnswerPassword(h, DialogResult.Cancel, "");
-                SelectRow(h, 1);
+                h.Select(1);
                 Assert.Equal("", h.Get<TextBox>("textBox_WorkflowName").Text);
                 Assert.Equal("", h.Get<TextBox>("textBox_IPaddress").Text);
                 Assert.False(h.Get<TabControl>("tabControl_workflow").Enabled);
                 Assert.Empty(h.Messages);
 
                 AnswerPassword(h, DialogResult.OK, "1234");
-                SelectRow(h, 1);
+                h.Select(1);
                 Assert.Equal("Contracts", h.Get<TextBox>("textBox_WorkflowName").Text);
                 Assert.Equal("1234", h.Get<TextBox>("textBox_Password").Text);
                 Assert.Empty(h.Messages);
@@ -205,7 +193,7 @@ namespace FrontPanelTemplate.Tests
                 DialogHarness.Workflow(1, "Invoices") + DialogHarness.Workflow(2, "Contracts"))))
             {
                 h.Open();
-                SelectRow(h, 0);
+                h.Select(0);
                 h.Get<TextBox>("textBox_WorkflowName").Text = "Bills";
                 h.Get<TextBox>("textBox_FileName").Text = "bill";
                 h.Get<ComboBox>("comboBox_Color_mode").SelectedIndex = (int)CommandParam.IMAGE_MODE.BW;
@@ -222,8 +210,8 @@ namespace FrontPanelTemplate.Tests
                 Assert.Equal("Resolution200", (string)saved.Element("Scan").Attribute("Resolution"));
                 Assert.Null(h.DeviceWorkflow("Invoices"));
 
-                SelectRow(h, 1);
-                SelectRow(h, 0);
+                h.Select(1);
+                h.Select(0);
                 Assert.Equal("Bills", h.Get<TextBox>("textBox_WorkflowName").Text);
                 Assert.Equal("bill", h.Get<TextBox>("textBox_FileName").Text);
                 Assert.Equal((int)CommandParam.IMAGE_MODE.BW, h.Get<ComboBox>("comboBox_Color_mode").SelectedIndex);
@@ -238,7 +226,7 @@ namespace FrontPanelTemplate.Tests
                 DialogHarness.Workflow(2, "Contracts") + DialogHarness.Workflow(3, "Orders"))))
             {
                 h.Open();
-                SelectRow(h, 1);
+                h.Select(1);
                 h.MessageAnswer = DialogResult.No;
                 h.Click("button_DeleteWorkflow");
                 Assert.Equal(new[] { S("IDS_REMOVE_SURE_ITEM") }, h.Messages);
@@ -270,7 +258,7 @@ namespace FrontPanelTemplate.Tests
                 DialogHarness.Workflow(1, "Invoices") + DialogHarness.Workflow(2, "Contracts"))))
             {
                 h.Open();
-                SelectRow(h, 0);
+                h.Select(0);
                 ErrorProvider errors = h.Get<ErrorProvider>("errorProvider1");
                 string device = File.ReadAllText(h.DeviceFile);
                 Action<string, string, Control> rejected = (what, message, marked) =>
@@ -328,7 +316,7 @@ namespace FrontPanelTemplate.Tests
                 DialogHarness.Workflow(2, "Contracts") + DialogHarness.Workflow(3, "Orders"))))
             {
                 h.Open();
-                SelectRow(h, 1);
+                h.Select(1);
                 h.Get<TextBox>("textBox_WorkflowName").Text = "Agreements";
 
                 // Choosing another row first takes the selection off the edited one (under Mono that
@@ -387,7 +375,7 @@ namespace FrontPanelTemplate.Tests
                 h.Dialog.Dispose();
                 h.Open(user: "clerk", password: "pw");
                 AnswerPassword(h, DialogResult.OK, "7777");
-                SelectRow(h, 0);
+                h.Select(0);
                 Assert.Equal(saved, Settings(h));
             }
         }
