@@ -63,6 +63,18 @@ namespace FrontPanelTemplate.Tests
             }
         }
 
+        /// <summary>Renames the file of the admin's workflow "Mine" (row 0), then deletes it; both reach the device.</summary>
+        private static void EditsAndDeletesTheAdminsWorkflow(DialogHarness h)
+        {
+            h.Select(0);
+            h.Get<TextBox>("textBox_FileName").Text = "renamed";
+            h.Click("button_ApplyToList");
+            Assert.Equal("renamed", (string)h.DeviceWorkflow("Mine").Attribute("FileName"));
+            h.Click("button_DeleteWorkflow");
+            Assert.Null(h.DeviceWorkflow("Mine"));
+            Assert.Equal(new[] { Text("IDS_SET_SUCSESS"), Text("IDS_REMOVE_SURE_ITEM"), Text("IDS_SET_SUCSESS") }, h.Messages);
+        }
+
         [Fact]
         public void AnAdminCannotCreateAndChangesOnlyOwnWorkflows()
         {
@@ -78,13 +90,7 @@ namespace FrontPanelTemplate.Tests
                 Assert.Equal(2, DeviceCount(h));
 
                 h.Messages.Clear();
-                h.Select(0);
-                h.Get<TextBox>("textBox_FileName").Text = "renamed";
-                h.Click("button_ApplyToList");
-                Assert.Equal("renamed", (string)h.DeviceWorkflow("Mine").Attribute("FileName"));
-                h.Click("button_DeleteWorkflow");
-                Assert.Null(h.DeviceWorkflow("Mine"));
-                Assert.Equal(new[] { Text("IDS_SET_SUCSESS"), Text("IDS_REMOVE_SURE_ITEM"), Text("IDS_SET_SUCSESS") }, h.Messages);
+                EditsAndDeletesTheAdminsWorkflow(h);
             }
         }
 
@@ -99,13 +105,7 @@ namespace FrontPanelTemplate.Tests
                 Assert.Empty(h.Messages);
                 Assert.True(h.Get<TabControl>("tabControl_workflow").Enabled);
 
-                h.Select(0);
-                h.Get<TextBox>("textBox_FileName").Text = "renamed";
-                h.Click("button_ApplyToList");
-                Assert.Equal("renamed", (string)h.DeviceWorkflow("Mine").Attribute("FileName"));
-                h.Click("button_DeleteWorkflow");
-                Assert.Null(h.DeviceWorkflow("Mine"));
-                Assert.Equal(new[] { Text("IDS_SET_SUCSESS"), Text("IDS_REMOVE_SURE_ITEM"), Text("IDS_SET_SUCSESS") }, h.Messages);
+                EditsAndDeletesTheAdminsWorkflow(h);
             }
         }
 
