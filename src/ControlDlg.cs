@@ -266,7 +266,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
       {
         errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
         errorProvider1.SetError(labelControlTitle, FrontPanelTemplateDlg.resmgr.GetString("exc_list_ovewrite"));
-        // buttonOK has DialogResult OK, so None is needed to keep the dialog open on a duplicate.
+        // buttonOK has no DialogResult of its own (under Mono it would close the dialog before this
+        // handler runs); None keeps the dialog open on a duplicate.
         this.DialogResult = DialogResult.None;
       }
       else
@@ -678,7 +679,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
       // 
       // buttonOK
       // 
-      this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
       resources.ApplyResources(this.buttonOK, "buttonOK");
       this.buttonOK.Name = "buttonOK";
       this.buttonOK.UseVisualStyleBackColor = true;

@@ -221,6 +221,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
           workFlowNumbers.Add(dataGridView_WorkflowDataList.SelectedRows[i].Cells[2].Value.ToString());
         }
 
+        // The grid sees the removal only once it is done: under Mono it selects a row that is
+        // already gone from the table while a row is deleted.
+        dataTable2BindingSource1.RaiseListChangedEvents = false;
         foreach (String workFlowNumber in workFlowNumbers) {
           DataRowCollection rows = this.workflowSettingsDataSet.DataTable2.Rows;
           // Only the first row with a matching name is removed, together with its item list in
@@ -238,6 +241,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         }
 
         this.workflowSettingsDataSet.DataTable2.AcceptChanges();
+        dataTable2BindingSource1.RaiseListChangedEvents = true;
+        dataTable2BindingSource1.ResetBindings(false);
 
         this.workFlowListSelect(sender, e);
 

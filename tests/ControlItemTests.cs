@@ -194,6 +194,21 @@ namespace FrontPanelTemplate.Tests
         }
 
         [Fact]
+        public void RemovingTheFirstControlShowsNoMessageAndSendsTheOther()
+        {
+            using (DialogHarness h = Open(Device(Control("Note", "Number"))))
+            {
+                SelectRows(h, ControlGrid(h), 0);
+                h.Click("btnRemove");
+                Assert.Equal(new[] { "Note" }, Titles(h));
+                Assert.Empty(h.Messages);
+                h.Click("button_ApplyToList");
+                h.Pump(500);
+                Assert.Equal(new[] { "Note" }, h.DeviceWorkflow("Invoices").Elements("Control").Select(c => (string)c.Attribute("Name")));
+            }
+        }
+
+        [Fact]
         public void ItemsOfAListControlAreAddedEditedMovedAndDeleted()
         {
             using (DialogHarness h = Open(Device(Control("Note", "Number"))))
@@ -309,6 +324,9 @@ namespace FrontPanelTemplate.Tests
                 bool[] stayedOpen = new bool[3];
                 Action<ControlDlg, int, int, string> tryTitle = (d, i, type, title) =>
                 {
+                    // Under Mono a button's DialogResult closes a modal form before its Click handler runs.
+                    bool closing = false;
+                    d.FormClosing += delegate { closing = true; };
                     try
                     {
                         Fill(d, type, title, "Enter a comment");
@@ -321,7 +339,7 @@ namespace FrontPanelTemplate.Tests
                         return;
                     }
                     errors[i] = DialogHarness.Get<ErrorProvider>(d, "errorProvider1").GetError(DialogHarness.Get<Label>(d, "labelControlTitle"));
-                    stayedOpen[i] = d.DialogResult == DialogResult.None;
+                    stayedOpen[i] = !closing && d.DialogResult == DialogResult.None;
                     if (stayedOpen[i]) Cancel(d);
                 };
                 h.When<ControlDlg>(d => tryTitle(d, 0, 1, "Note"));

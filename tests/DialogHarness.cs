@@ -163,6 +163,15 @@ namespace FrontPanelTemplate.Tests
 
         public void Dispose()
         {
+            // Under Mono a form shown with ShowDialog(owner) keeps its owner, and its finalizer
+            // unlinks it from there: the message boxes and the forms the dialog dropped are done
+            // with while it still lives, as a finalizer that runs after it hangs the test run's end.
+            foreach (Form f in answered)
+            {
+                f.Dispose();
+            }
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             if (Dialog != null && !Dialog.IsDisposed)
             {
                 Dialog.GetType().GetField("bChangedItem", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Dialog, false);
