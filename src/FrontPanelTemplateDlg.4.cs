@@ -759,11 +759,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             {
                 return;
             }
-            // Reselecting the previous row after a cancelled save prompt raises this event again.
-            // This flag swallows exactly that one event.
+            // After a cancelled save prompt this flag swallows the events until the previous row
+            // is selected again.
             if (bShowChangesWarning)
             {
-                bShowChangesWarning = false;
                 return;
             }
             
@@ -790,7 +789,13 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                         {
                             if (bChangedItem)
                             {
-                                dataGridView_WorkflowSettings.Rows[index].Selected = true;
+                                // Once the click is done: under Mono it raises this event once per cell.
+                                BeginInvoke((MethodInvoker)delegate
+                                {
+                                    dataGridView_WorkflowSettings.ClearSelection();
+                                    dataGridView_WorkflowSettings.Rows[index].Selected = true;
+                                    bShowChangesWarning = false;
+                                });
                             }
                         }
                         return;

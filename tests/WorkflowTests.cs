@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using SELLELOR.Applications.FrontPanelTemplate.GUI;
@@ -319,16 +321,32 @@ namespace FrontPanelTemplate.Tests
                 h.Select(1);
                 h.Get<TextBox>("textBox_WorkflowName").Text = "Agreements";
 
-                // Choosing another row first takes the selection off the edited one (under Mono that
-                // alone raises SelectionChanged), which asks; Cancel must select the edited row again.
+                // A click on another row asks once (under Mono the click raises SelectionChanged once
+                // per cell); Cancel must select the edited row alone again.
                 h.MessageAnswer = DialogResult.Cancel;
-                h.Workflows.Rows[1].Selected = false;
-                h.Pump(300);
+                ClickRow(h, 2);
                 Assert.Equal(new[] { S("IDS_SAVE_LIST_CHANGE_OK") }, h.Messages);
                 Assert.Equal(new[] { 1 }, h.Workflows.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
                 Assert.Equal("Agreements", h.Get<TextBox>("textBox_WorkflowName").Text);
                 Assert.Equal("2", h.Get<TextBox>("textBox_WorkflowNumber").Text);
+
+                // OK then discards the edits and the clicked row is loaded.
+                h.MessageAnswer = DialogResult.OK;
+                ClickRow(h, 2);
+                Assert.Equal(2, h.Messages.Count);
+                Assert.Equal("Orders", h.Get<TextBox>("textBox_WorkflowName").Text);
             }
+        }
+
+        private static void ClickRow(DialogHarness h, int row)
+        {
+            Rectangle cell = h.Workflows.GetCellDisplayRectangle(1, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+            foreach (string on in new[] { "OnMouseDown", "OnMouseUp" })
+            {
+                typeof(DataGridView).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(h.Workflows, new object[] { e });
+            }
+            h.Pump(500);
         }
 
         [Fact]
