@@ -114,10 +114,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
       errorProvider1 = new CustomErrorProvider(components);
       errorProvider1.ContainerControl = this;
       this.DeviceSetting = deviceSetting;
+      resetToDefaultValues();
       setDeviceDependentControls();
       lstControlTitles = controlsList;
-
-      resetToDefaultValues();
     }
 
     public static string getTypeName(int nCategory)
@@ -374,9 +373,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
     {
       logger.Debug("WorkflowControlDlg : readComboListData() was called...");
       List<string> listTmp = new List<string>();
+      XmlTextReader reader = null;
       try
       {
-        XmlTextReader reader = null;
         reader = new XmlTextReader(sFileName);
         // No resolver, so the reader never fetches external DTDs or entities.
         reader.XmlResolver = null;
@@ -401,6 +400,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
       catch (Exception ex)
       {
         logger.Error("WorkflowControlDlg : readComboListData(): ex = " + ex.Message);
+        if (null != reader)
+        {
+          reader.Close();
+        }
         MessageBox.Show(this, resmgr.GetString("IDS_INSTALL_REASON_UNKNOWN"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       // On a read error the messages read so far are returned after the error box; the 16-item cap
@@ -546,7 +549,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         string path = AppDomain.CurrentDomain.BaseDirectory + FrontPanelTemplateDlg.resmgr.GetString("help_path");
         
         // HELPファイル表示
-        Help.ShowHelp(new Form(), path, HelpNavigator.Topic, "108222.html");
+        Help.ShowHelp(this, path, HelpNavigator.Topic, "108222.html");
       }
       catch (Exception)
       {

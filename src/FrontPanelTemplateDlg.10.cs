@@ -116,7 +116,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                                                                                 comboBox_OriQuality_BW.SelectedIndex,
                                                                                 comboBox_filetype_Color.SelectedIndex,
                                                                                 comboBox_quality_Color.SelectedIndex,
-                                                                                FREE,
+                                                                                (!m_bAuthenticationMode && textBox_Password.Text != "") ? PASSWORD : FREE,
                                                                                 true,
                                                                                 "");
 

@@ -782,10 +782,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     if (MessageBox.Show(this, resmgr.GetString("IDS_SAVE_LIST_CHANGE_OK"), Text,
                                    MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
                     {
-                        bShowChangesWarning = true;
+                        bShowChangesWarning = index < dataGridView_WorkflowSettings.RowCount;
                         // On Cancel the previously edited row, tracked by index, is selected again
                         // so its unsaved edits stay visible.
-                        if (dataGridView_WorkflowSettings.RowCount > 0 || dataGridView_WorkflowSettings.SelectedRows.Count == 0)
+                        if (bShowChangesWarning)
                         {
                             if (bChangedItem)
                             {

@@ -364,9 +364,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             comboBox_Color_mode.SelectedIndex = 1;
             radioButton_oneitem.Checked = true;
             comboBox_Color_mode.SelectedIndex = 0;
-            // The access setting is cleared again after the earlier settings here, so the form
-            // always ends with it unchecked, whatever the mode branch above chose.
-            checkBoxAccessSettings.Checked = false;
             radioButtonOutputByPageOn.Checked = true;
             radioButtonContinuousScanOff.Checked = true;
             comboBox_FileType_BW.SelectedIndex = comboBox_OriQuality_color.SelectedIndex = comboBox_OriQuality_BW.SelectedIndex =
@@ -726,9 +723,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     {
                         tabControl_workflow.Enabled = button_ApplyToList.Enabled = false;
                         toDefault();
-                        // The workflow table is cleared after the reload, so a detail failure
-                        // leaves the grid empty.
-                        workflowSettingsDataSet.DataTable1.Clear();
                         Activate();
                         MessageBox.Show(this, resmgr.GetString("exc_cannot_access_device"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }));
@@ -737,7 +731,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 {
                     tabControl_workflow.Enabled = button_ApplyToList.Enabled = false;
                     toDefault();
-                    workflowSettingsDataSet.DataTable1.Clear();
                     Activate();
                     MessageBox.Show(this, resmgr.GetString("exc_cannot_access_device"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }

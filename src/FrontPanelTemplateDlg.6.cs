@@ -599,8 +599,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			try
 			{
 				string str = AppDomain.CurrentDomain.BaseDirectory + resmgr.GetString("help_path");
-				// The help viewer is opened on a new, hidden Form rather than on this dialog.
-				Help.ShowHelp((Control)new Form(), str, HelpNavigator.Topic, (object)"108516.html");
+				// The help viewer is opened on this dialog.
+				Help.ShowHelp((Control)this, str, HelpNavigator.Topic, (object)"108516.html");
 			}
 			catch (Exception ex)
 			{

@@ -475,9 +475,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             {
                 logger.Error("FrontPanelTemplateDlg : button_DeleteWorkflow_Click(): ex = " + ex.Message);
 
-                // Only ACCESS_ERROR and MAXIMUM_INFORMATION_ERROR set a flag and hide the progress
-                // bar. Other result codes are only logged.
-                if (ex.ResultCode == "ACCESS_ERROR")
+                // MAXIMUM_INFORMATION_ERROR sets its own flag; every other result code is reported
+                // as an access error. Either way the progress bar is hidden.
+                if (ex.ResultCode != "MAXIMUM_INFORMATION_ERROR")
                 {
                     bAccessError = true;
 

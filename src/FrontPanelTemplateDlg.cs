@@ -668,9 +668,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
             this.m_deviceDataSet = deviceDataSet;
 
-            // SupportModels is built from BaseModelName before the null fallback below runs, so it
-            // can receive null even when a model name is later filled in.
-            models = new SupportModels(m_deviceSettingsValue.BaseModelName);
+            // Without a base model name the plain model name is looked up, as the fallback below
+            // gives.
+            models = new SupportModels(m_deviceSettingsValue.BaseModelName ?? m_deviceSettingsValue.ModelName);
 
             // A missing base model name falls back to the plain model name; later code reading
             // BaseModelName then sees a value.

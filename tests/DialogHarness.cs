@@ -60,12 +60,13 @@ namespace FrontPanelTemplate.Tests
 
         /// <summary>Opens the dialog as the host does and waits until its load has ended.</summary>
         public FrontPanelTemplateDlg Open(string model = "TestModel", string user = "", string password = "",
-            string address = "127.0.0.1")
+            string address = "127.0.0.1", bool withBaseModel = true)
         {
             typeof(FrontPanelTemplateDlg).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             DeviceSettingsValue device = new DeviceSettingsValue();
             device.IPAddress = address;
-            device.ModelName = device.BaseModelName = model;
+            device.ModelName = model;
+            device.BaseModelName = withBaseModel ? model : null;
             device.CommunicationData.strUserName = user;
             device.CommunicationData.strPassword = password;
             FrontPanelTemplateDlg.InitializeForm(device, new DataSet1());

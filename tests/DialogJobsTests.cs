@@ -229,11 +229,12 @@ namespace FrontPanelTemplate.Tests
         [Fact]
         public void ModelsWithoutHighCompressionPdfOrAutoColourDoNotOfferThem()
         {
-            foreach (string model in new[] { "StandIn-Basic", "Default" })
+            // A host that knows only the plain model name gets that model's features too.
+            foreach (var (model, withBaseModel) in new[] { ("StandIn-Basic", true), ("Default", true), ("StandIn-Basic", false) })
             {
                 using (DialogHarness h = new DialogHarness(DialogHarness.Device(Workflows(1))))
                 {
-                    h.Open(model);
+                    h.Open(model, withBaseModel: withBaseModel);
                     int extra = model == "Default" ? 1 : 0;
                     Assert.Equal(3 + extra, h.Get<ComboBox>("comboBox_filetype_Color").Items.Count);
                     Assert.Equal(3 + extra, h.Get<ComboBox>("comboBox_Color_mode").Items.Count);
