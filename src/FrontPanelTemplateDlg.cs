@@ -668,16 +668,13 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
             this.m_deviceDataSet = deviceDataSet;
 
-            // Without a base model name the plain model name is looked up, as the fallback below
-            // gives.
-            models = new SupportModels(m_deviceSettingsValue.BaseModelName ?? m_deviceSettingsValue.ModelName);
-
             // A missing base model name falls back to the plain model name; later code reading
             // BaseModelName then sees a value.
             if (this.m_deviceSettingsValue.BaseModelName == null)
             {
                 this.m_deviceSettingsValue.BaseModelName = this.m_deviceSettingsValue.ModelName;
             }
+            models = new SupportModels(m_deviceSettingsValue.BaseModelName);
 
             if (CountChar(this.m_deviceSettingsValue.IPAddress, ':') >= 2)
             {
