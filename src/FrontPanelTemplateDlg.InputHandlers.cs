@@ -20,7 +20,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 		{
 			try
 			{
-				FrontPanelTemplateDlg.logger.Debug((object)"FrontPanelTemplateDlg : getWorkFlowData() was called...");
+				FrontPanelTemplateDlg.logger.Debug("FrontPanelTemplateDlg : getWorkFlowData() was called...");
 				List<WorkflowSettingsValue> list = new List<WorkflowSettingsValue>();
 				// The list built above is replaced by the controller result. A null result means
 				// the controller could not be initialised, and it is reported as failure.
@@ -131,12 +131,12 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				// A freshly loaded list counts as unchanged, so no save prompt appears until the
 				// user edits something.
 				this.bChangedItem = false;
-				FrontPanelTemplateDlg.logger.Debug((object)"FrontPanelTemplateDlg : getWorkFlowData() Finish");
+				FrontPanelTemplateDlg.logger.Debug("FrontPanelTemplateDlg : getWorkFlowData() Finish");
 				return true;
 			}
 			catch (ThreadAbortException)
 			{
-				FrontPanelTemplateDlg.logger.Debug((object)"FrontPanelTemplateDlg : getWorkFlowData(): Progress bar canceled.");
+				FrontPanelTemplateDlg.logger.Debug("FrontPanelTemplateDlg : getWorkFlowData(): Progress bar canceled.");
 				throw;
 			}
 			catch (Exception ex)
@@ -145,7 +145,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				{
 					return false;
 				}
-				FrontPanelTemplateDlg.logger.Error((object)("FrontPanelTemplateDlg : getWorkFlowData(): ex = " + ex.Message));
+				FrontPanelTemplateDlg.logger.Error("FrontPanelTemplateDlg : getWorkFlowData(): ex = " + ex.Message);
 				this.Invoke((MethodInvoker)(() => this.Activate()));
 				this.getWorkflowDataError = true;
 				if (this.progressBar.Showed)
@@ -156,7 +156,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				// load, the failure is recorded in getWorkflowDataError alone.
 				if (!this.bFirstLoad)
 				{
-					this.Invoke((MethodInvoker)(() => MessageBox.Show((IWin32Window)this, resmgr.GetString("exc_cannot_access_device"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation)));
+					this.Invoke((MethodInvoker)(() => MessageBox.Show(this, resmgr.GetString("exc_cannot_access_device"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation)));
 					return false;
 				}
 				else
@@ -166,7 +166,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
 		public List<WorkflowSettingsValue> getWorkFlowData_from_controller(List<WorkflowSettingsValue> lstWorkflowSettingsValue, bool isMessageBoxEnabled)
 		{
-			FrontPanelTemplateDlg.logger.Debug((object)"FrontPanelTemplate : getWorkFlowData_from_controller() was called...");
+			FrontPanelTemplateDlg.logger.Debug("FrontPanelTemplate : getWorkFlowData_from_controller() was called...");
 			ISoapContoller _SoapContoller = null;
 			if (this.m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.HP_SUPPORT)
 				_SoapContoller = new HPSoapController(this.m_deviceSettingsValue, nPortNum);
@@ -184,7 +184,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			// depends on it.
 			if (!this.controllerLogout(_SoapContoller, isMessageBoxEnabled))
 				return lstWorkflowSettingsValue;
-			FrontPanelTemplateDlg.logger.Debug((object)"FrontPanelTemplate : getWorkFlowData_from_controller() Finish");
+			FrontPanelTemplateDlg.logger.Debug("FrontPanelTemplate : getWorkFlowData_from_controller() Finish");
 			return lstWorkflowSettingsValue;
 		}
 
@@ -208,9 +208,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				// outputByPageCheckedChanged.
 				if (this.comboBox_filetype_Color.SelectedIndex == 3)
 				{
-					this.comboBox_quality_Color.Items.Add((object)resmgr.GetString("IDS_QUALITY5"));
-					this.comboBox_quality_Color.Items.Add((object)resmgr.GetString("IDS_QUALITY3"));
-					this.comboBox_quality_Color.Items.Add((object)resmgr.GetString("IDS_QUALITY1"));
+					this.comboBox_quality_Color.Items.Add(resmgr.GetString("IDS_QUALITY5"));
+					this.comboBox_quality_Color.Items.Add(resmgr.GetString("IDS_QUALITY3"));
+					this.comboBox_quality_Color.Items.Add(resmgr.GetString("IDS_QUALITY1"));
 					this.comboBox_quality_Color.SelectedIndex = 1;
 					this.comboBox_OriQuality_color.Enabled = false;
 					if (this.comboBox_Color_mode.SelectedIndex != 0)
@@ -219,7 +219,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				else
 				{
 					foreach (string str in this.slstDefaultQuality)
-						this.comboBox_quality_Color.Items.Add((object)str);
+						this.comboBox_quality_Color.Items.Add(str);
 					if (flag)
 						this.comboBox_quality_Color.SelectedIndex = 2;
 					else
@@ -228,9 +228,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			}
 			else if (this.comboBox_filetype_Color.SelectedIndex == 2)
 			{
-				this.comboBox_quality_Color.Items.Add((object)resmgr.GetString("IDS_QUALITY5"));
-				this.comboBox_quality_Color.Items.Add((object)resmgr.GetString("IDS_QUALITY3"));
-				this.comboBox_quality_Color.Items.Add((object)resmgr.GetString("IDS_QUALITY1"));
+				this.comboBox_quality_Color.Items.Add(resmgr.GetString("IDS_QUALITY5"));
+				this.comboBox_quality_Color.Items.Add(resmgr.GetString("IDS_QUALITY3"));
+				this.comboBox_quality_Color.Items.Add(resmgr.GetString("IDS_QUALITY1"));
 				this.comboBox_quality_Color.SelectedIndex = 1;
 				this.comboBox_OriQuality_color.Enabled = false;
 				this.comboBox_OriQuality_color.SelectedIndex = 0;
@@ -245,7 +245,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			else
 			{
 				foreach (string str in this.slstDefaultQuality)
-					this.comboBox_quality_Color.Items.Add((object)str);
+					this.comboBox_quality_Color.Items.Add(str);
 				if (flag)
 					this.comboBox_quality_Color.SelectedIndex = 2;
 				else
@@ -260,14 +260,14 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
 		private void button_DeleteWorkflow_Click(object sender, EventArgs e)
 		{
-			FrontPanelTemplateDlg.logger.Debug((object)"FrontPanelTemplateDlg : button_DeleteWorkflow_Click() was called...");
+			FrontPanelTemplateDlg.logger.Debug("FrontPanelTemplateDlg : button_DeleteWorkflow_Click() was called...");
 			try
 			{
 				bool flag1 = false;
 				int num = -1;
 				if (this.bChangedItem)
 				{
-					if (MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_SAVE_LIST_CHANGE_OK"), this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
+					if (MessageBox.Show(this, resmgr.GetString("IDS_SAVE_LIST_CHANGE_OK"), this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
 						return;
 					flag1 = true;
 					// The selected row index is saved so the selection can be restored if the user
@@ -275,7 +275,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 					num = this.dataGridView_WorkflowSettings.SelectedRows[0].Index;
 					this.bChangedItem = false;
 				}
-				if (MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_REMOVE_SURE_ITEM"), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+				if (MessageBox.Show(this, resmgr.GetString("IDS_REMOVE_SURE_ITEM"), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
 				{
 					if (flag1)
 					{
@@ -304,7 +304,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				this.thread.Start();
 				// ShowDialog blocks until the progress form closes. The flags set by the worker
 				// are read after it returns.
-				this.progressBar.ShowDialog((IWin32Window)this);
+				this.progressBar.ShowDialog(this);
 				if (this.progressBar.Cancelled)
 				{
 					// The worker gets 500 ms to finish on its own before it is aborted.
@@ -319,7 +319,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				}
 				else if (this.bPasswordLockError)
 				{
-					MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_PASSWORD_LOCK_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(this, resmgr.GetString("IDS_PASSWORD_LOCK_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					this.bPasswordLockError = false;
 					if (this.dataGridView_WorkflowSettings.SelectedRows.Count > 0)
 					{
@@ -330,7 +330,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				}
 				else if (this.bPasswordPolicyError)
 				{
-					MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_PASSWORD_POLICY_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(this, resmgr.GetString("IDS_PASSWORD_POLICY_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					this.bPasswordPolicyError = false;
 					if (this.dataGridView_WorkflowSettings.SelectedRows.Count > 0)
 					{
@@ -341,7 +341,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				}
 				else if (this.bPasswordExpiredError)
 				{
-					MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_PASSWORD_EXPIRED_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(this, resmgr.GetString("IDS_PASSWORD_EXPIRED_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					this.bPasswordExpiredError = false;
 					this.Activate();
 					if (this.dataGridView_WorkflowSettings.SelectedRows.Count > 0)
@@ -355,22 +355,22 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				{
 					if (this.authenticationError)
 					{
-						MessageBox.Show((IWin32Window)this, resmgr.GetString("exc_authenticate_error"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(this, resmgr.GetString("exc_authenticate_error"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						this.authenticationError = false;
 					}
 					else if (this.bDeleteWorkflowError)
 					{
-						MessageBox.Show((IWin32Window)this, resmgr.GetString("exc_delete_error"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(this, resmgr.GetString("exc_delete_error"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						this.bDeleteWorkflowError = false;
 					}
 					else if (this.bAccessError)
 					{
-						MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_SET_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(this, resmgr.GetString("IDS_SET_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						this.bAccessError = false;
 					}
 					else if (this.bMaxInfoError)
 					{
-						MessageBox.Show((IWin32Window)this, resmgr.GetString("exc_list_max"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(this, resmgr.GetString("exc_list_max"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						this.bMaxInfoError = false;
 					}
 					else
@@ -382,16 +382,16 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			}
 			catch (SoapControllerException ex)
 			{
-				FrontPanelTemplateDlg.logger.Error((object)("FrontPanelTemplateDlg : button_DeleteWorkflow_Click(): ex = " + ex.Message));
+				FrontPanelTemplateDlg.logger.Error("FrontPanelTemplateDlg : button_DeleteWorkflow_Click(): ex = " + ex.Message);
 				if (this.progressBar.Showed)
 					this.progressBar.Close();
 				this.Activate();
 				if (ex.ResultCode == "ACCESS_ERROR")
-					MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_SET_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(this, resmgr.GetString("IDS_SET_ERROR"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			catch (Exception ex)
 			{
-				FrontPanelTemplateDlg.logger.Error((object)("FrontPanelTemplateDlg : button_DeleteWorkflow_Click(): ex = " + ex.Message));
+				FrontPanelTemplateDlg.logger.Error("FrontPanelTemplateDlg : button_DeleteWorkflow_Click(): ex = " + ex.Message);
 				// On any other failure, the list is reloaded from the device so the grid shows
 				// what the device now holds.
 				this.workflowSettingsDataSet.DataTable1.Clear();
@@ -600,11 +600,11 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			{
 				string str = AppDomain.CurrentDomain.BaseDirectory + resmgr.GetString("help_path");
 				// The help viewer is opened on this dialog.
-				Help.ShowHelp((Control)this, str, HelpNavigator.Topic, (object)"108516.html");
+				Help.ShowHelp(this, str, HelpNavigator.Topic, "108516.html");
 			}
 			catch (Exception ex)
 			{
-				FrontPanelTemplateDlg.logger.Error((object)("MainList: button_Help_Click : ex = " + ex.Message));
+				FrontPanelTemplateDlg.logger.Error("MainList: button_Help_Click : ex = " + ex.Message);
 			}
 		}
 
@@ -673,7 +673,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			if (this.radioButtonOutputByPageOn.Checked)
 			{
 				foreach (string str in this.slstDefaultFileType)
-					this.comboBox_filetype_Color.Items.Add((object)str);
+					this.comboBox_filetype_Color.Items.Add(str);
 				// With output by page on, the full file type list is shown, so an index of 2 from
 				// the shorter list maps to index 3 in the full list.
 				if (selectedIndex3 == 2)
@@ -686,7 +686,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				foreach (string str in this.slstDefaultFileType)
 				{
 					if (str != this.slstDefaultFileType[2])
-						this.comboBox_filetype_Color.Items.Add((object)str);
+						this.comboBox_filetype_Color.Items.Add(str);
 				}
 				// An old index of 2 pointed at the entry that is no longer listed, so the
 				// selection falls back to the first file type.
@@ -738,7 +738,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				return;
 			if (bChangedItem)
 			{
-				if (MessageBox.Show((IWin32Window)this, resmgr.GetString("IDS_SAVE_LIST_CHANGE_OK"), Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
+				if (MessageBox.Show(this, resmgr.GetString("IDS_SAVE_LIST_CHANGE_OK"), Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
 				{
 					// Cancelling the prompt keeps the current row selected, so the unsaved edits
 					// stay on screen.

@@ -136,7 +136,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         // リストボックスアイテムの更新
         ///////////////////////////////////////////////////////
         List<string> itemHashtable = new List<string>();
-        itemHashtable = (List<string>)this.m_Items[(object)type];
+        itemHashtable = (List<string>)this.m_Items[type];
 
         workflowSettingsDataSet.DataTable3.Clear();
 
@@ -231,7 +231,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
           // foreach before the changed collection is enumerated again.
           foreach (WorkflowSettingsDataSet.DataTable2Row row in rows) {
             if (row.ItemName == workFlowNumber) {
-              m_Items.Remove((object)workFlowNumber); 
+              m_Items.Remove(workFlowNumber); 
 
               row.Delete();
               this.workflowSettingsDataSet.DataTable2.AcceptChanges();
