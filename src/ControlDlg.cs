@@ -247,21 +247,21 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
     private void buttonOK_Click(object sender, EventArgs e)
     {
-      bool checkBoxControlTitle = false;
+      bool bDuplicateTitle = false;
       // In edit mode a row may keep its own title; only a change to another existing title is a
       // duplicate.
       if ((this.Mode == mode.EDIT_CONTROL) && !title.Equals(textBoxControlTitle.Text) &&
           (ControlValuesList.Contains(textBoxControlTitle.Text)))
       {
-        checkBoxControlTitle = true;
+        bDuplicateTitle = true;
       }
 
       if ((this.Mode == mode.ADD_CONTROL) && (ControlValuesList.Contains(textBoxControlTitle.Text)))
       {
-        checkBoxControlTitle = true;
+        bDuplicateTitle = true;
       }
 
-      if (checkBoxControlTitle)
+      if (bDuplicateTitle)
       {
         errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
         errorProvider1.SetError(labelControlTitle, FrontPanelTemplateDlg.resmgr.GetString("exc_list_ovewrite"));

@@ -671,10 +671,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
                 
         
         private void setNewItemValueFromDialog(object sName) {
-            foreach (DataRow name in workflowSettingsDataSet.DataTable3.Rows) {
+            foreach (DataRow dtRow in workflowSettingsDataSet.DataTable3.Rows) {
                 // Items are matched by reference with ==, as in setNewControlValuesFromDialog.
-                if(name[0] == sName) {
-                    name[0] = m_workflowItemDlg.InputValue;
+                if(dtRow[0] == sName) {
+                    dtRow[0] = m_workflowItemDlg.InputValue;
                     break;
                 }
             }
@@ -760,14 +760,14 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
                     return;
                 }
 
-                bool bFlg = false;
+                bool bAlreadySelected = false;
                 // Right-clicking the row that is already the single selection does not count as
                 // switching, so no save prompt appears.
                 if (dataGridView_WorkflowSettings.SelectedRows.Count == 1 && hitTest.RowIndex == dataGridView_WorkflowSettings.SelectedRows[0].Index) {
-                    bFlg = true;
+                    bAlreadySelected = true;
                 }
  
-                if(!bFlg && bChangedItem){
+                if(!bAlreadySelected && bChangedItem){
                     // Switching to another workflow with unsaved changes asks for confirmation.
                     // Cancel sets fromRtoL and returns without selecting the row. OK discards the
                     // pending changes.

@@ -221,15 +221,15 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                             if (sSelectList == null || sSelectList.Count == 0)
                             {
                                 tabControl_workflow.SelectedIndex = 1;
-                                foreach (DataGridViewRow selectedRow in dataGridView_WorkflowDataList.Rows)
+                                foreach (DataGridViewRow row in dataGridView_WorkflowDataList.Rows)
                                 {
-                                    if (dgvRow == selectedRow)
+                                    if (dgvRow == row)
                                     {
                                         dgvRow.Cells[1].Selected = true;
                                     }
                                     else
                                     {
-                                        selectedRow.Cells[1].Selected = false;
+                                        row.Cells[1].Selected = false;
                                     }
                                 }
 
@@ -417,9 +417,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 // straight to logout.
                 if(wFlowList != null && wFlowList.Count > 0)
                 {
-                    foreach(WorkflowSettingsValue filValue in wFlowList)
+                    foreach(WorkflowSettingsValue workflow in wFlowList)
                     {
-                        soapController.DeleteWorkflowData(filValue.WorkflowNumber, filValue.SharePassword);
+                        soapController.DeleteWorkflowData(workflow.WorkflowNumber, workflow.SharePassword);
                     }
                 }
             }

@@ -45,7 +45,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 					this.toDefault();
 				foreach (WorkflowSettingsValue settingsValue in list)
 				{
-					WorkflowSettingsValue settingsValue1 = settingsValue;
 					string sPublishString = null;
 					string sPermittion = null;
 					if (this.InvokeRequired)
@@ -54,7 +53,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 						{
 							// A publicity value outside these two cases leaves the column text
 							// null.
-							switch (settingsValue1.PublicityData)
+							switch (settingsValue.PublicityData)
 							{
 								case WorkflowSettingsValue.Publicity.ROOM_PUBLIC:
 									sPublishString = resmgr.GetString("IDS_ACCESS_SETTINGS_PUBLISHED");
@@ -63,7 +62,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 									sPublishString = resmgr.GetString("IDS_ACCESS_SETTINGS_NONE");
 									break;
 							}
-							switch (settingsValue1.AccessPermissionData)
+							switch (settingsValue.AccessPermissionData)
 							{
 								case WorkflowSettingsValue.AccessPermission.ALL:
 									sPermittion = PASSWORD;
@@ -79,7 +78,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 					}
 					else
 					{
-						switch (settingsValue1.PublicityData)
+						switch (settingsValue.PublicityData)
 						{
 							case WorkflowSettingsValue.Publicity.ROOM_PUBLIC:
 								sPublishString = resmgr.GetString("IDS_ACCESS_SETTINGS_PUBLISHED");
@@ -88,7 +87,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 								sPublishString = resmgr.GetString("IDS_ACCESS_SETTINGS_NONE");
 								break;
 						}
-						switch (settingsValue1.AccessPermissionData)
+						switch (settingsValue.AccessPermissionData)
 						{
 							case WorkflowSettingsValue.AccessPermission.ALL:
 								sPermittion = PASSWORD;
@@ -109,11 +108,11 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 							// device. The other columns get fixed placeholder values, and the
 							// permission text is in column 18 and the false flag in column 19,
 							// which the delete handler reads.
-							this.workflowSettingsDataSet.DataTable1.AddDataTable1Row(settingsValue1.WorkflowNumber, settingsValue1.WorkflowName, settingsValue1.OwnerName, sPublishString, "", "", "", "", "", 1, 1, "", 0, 1, 0, 0, 0, 2, sPermittion, false, "");
+							this.workflowSettingsDataSet.DataTable1.AddDataTable1Row(settingsValue.WorkflowNumber, settingsValue.WorkflowName, settingsValue.OwnerName, sPublishString, "", "", "", "", "", 1, 1, "", 0, 1, 0, 0, 0, 2, sPermittion, false, "");
 						}));
 					}
 					else
-						this.workflowSettingsDataSet.DataTable1.AddDataTable1Row(settingsValue1.WorkflowNumber, settingsValue1.WorkflowName, settingsValue1.OwnerName, sPublishString, "", "", "", "", "", 1, 1, "", 0, 1, 0, 0, 0, 2, sPermittion, false, "");
+						this.workflowSettingsDataSet.DataTable1.AddDataTable1Row(settingsValue.WorkflowNumber, settingsValue.WorkflowName, settingsValue.OwnerName, sPublishString, "", "", "", "", "", 1, 1, "", 0, 1, 0, 0, 0, 2, sPermittion, false, "");
 				}
 				if (this.InvokeRequired)
 				{
@@ -167,22 +166,22 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 		public List<WorkflowSettingsValue> getWorkFlowData_from_controller(List<WorkflowSettingsValue> lstWorkflowSettingsValue, bool isMessageBoxEnabled)
 		{
 			FrontPanelTemplateDlg.logger.Debug("FrontPanelTemplate : getWorkFlowData_from_controller() was called...");
-			ISoapContoller _SoapContoller = null;
+			ISoapContoller soapController = null;
 			if (this.m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.HP_SUPPORT)
-				_SoapContoller = new HPSoapController(this.m_deviceSettingsValue, nPortNum);
+				soapController = new HPSoapController(this.m_deviceSettingsValue, nPortNum);
 			else if (this.m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.SHEET_EXTENSION_SUPPORT)
-				_SoapContoller = new SESoapController(this.m_deviceSettingsValue, nSheetExtensionPort);
+				soapController = new SESoapController(this.m_deviceSettingsValue, nSheetExtensionPort);
 			// If neither support type matches, the controller stays null and controllerInit
 			// receives null.
-			if (!this.controllerInit(_SoapContoller, isMessageBoxEnabled))
+			if (!this.controllerInit(soapController, isMessageBoxEnabled))
 			{
 				lstWorkflowSettingsValue = null;
 				return null;
 			}
-			lstWorkflowSettingsValue = _SoapContoller.GetWorkflowList();
+			lstWorkflowSettingsValue = soapController.GetWorkflowList();
 			// The list is returned whether or not logout succeeds. Only the finish log line
 			// depends on it.
-			if (!this.controllerLogout(_SoapContoller, isMessageBoxEnabled))
+			if (!this.controllerLogout(soapController, isMessageBoxEnabled))
 				return lstWorkflowSettingsValue;
 			FrontPanelTemplateDlg.logger.Debug("FrontPanelTemplate : getWorkFlowData_from_controller() Finish");
 			return lstWorkflowSettingsValue;
@@ -190,13 +189,13 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
 		private void comboBox_filetype_Color_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			int selectedIndex = this.comboBox_quality_Color.SelectedIndex;
-			bool flag = false;
+			int qualityIndex = this.comboBox_quality_Color.SelectedIndex;
+			bool bShortQualityList = false;
 			// If the current list starts with the IDS_QUALITY5 entry, it is the short three-entry
 			// list. Its selected index has no meaning in the default list, so index 2 is selected
 			// instead of the old index.
 			if (this.comboBox_quality_Color.Items.Count > 0 && this.comboBox_quality_Color.Items[0].ToString().Equals(resmgr.GetString("IDS_QUALITY5")))
-				flag = true;
+				bShortQualityList = true;
 			if (this.comboBox_Color_mode.SelectedIndex != 0)
 				this.comboBox_OriQuality_color.Enabled = true;
 			this.comboBox_quality_Color.Items.Clear();
@@ -220,10 +219,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				{
 					foreach (string str in this.slstDefaultQuality)
 						this.comboBox_quality_Color.Items.Add(str);
-					if (flag)
+					if (bShortQualityList)
 						this.comboBox_quality_Color.SelectedIndex = 2;
 					else
-						this.comboBox_quality_Color.SelectedIndex = selectedIndex;
+						this.comboBox_quality_Color.SelectedIndex = qualityIndex;
 				}
 			}
 			else if (this.comboBox_filetype_Color.SelectedIndex == 2)
@@ -246,10 +245,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			{
 				foreach (string str in this.slstDefaultQuality)
 					this.comboBox_quality_Color.Items.Add(str);
-				if (flag)
+				if (bShortQualityList)
 					this.comboBox_quality_Color.SelectedIndex = 2;
 				else
-					this.comboBox_quality_Color.SelectedIndex = selectedIndex;
+					this.comboBox_quality_Color.SelectedIndex = qualityIndex;
 			}
 			this.bChangedItem = true;
 		}
@@ -263,24 +262,24 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			FrontPanelTemplateDlg.logger.Debug("FrontPanelTemplateDlg : button_DeleteWorkflow_Click() was called...");
 			try
 			{
-				bool flag1 = false;
-				int num = -1;
+				bool bChangesDiscarded = false;
+				int selectedRowIndex = -1;
 				if (this.bChangedItem)
 				{
 					if (MessageBox.Show(this, resmgr.GetString("IDS_SAVE_LIST_CHANGE_OK"), this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
 						return;
-					flag1 = true;
+					bChangesDiscarded = true;
 					// The selected row index is saved so the selection can be restored if the user
 					// then declines the deletion.
-					num = this.dataGridView_WorkflowSettings.SelectedRows[0].Index;
+					selectedRowIndex = this.dataGridView_WorkflowSettings.SelectedRows[0].Index;
 					this.bChangedItem = false;
 				}
 				if (MessageBox.Show(this, resmgr.GetString("IDS_REMOVE_SURE_ITEM"), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
 				{
-					if (flag1)
+					if (bChangesDiscarded)
 					{
 						this.dataGridView_WorkflowSettings.ClearSelection();
-						this.dataGridView_WorkflowSettings.Rows[num].Selected = true;
+						this.dataGridView_WorkflowSettings.Rows[selectedRowIndex].Selected = true;
 					}
 					return;
 				}
@@ -532,11 +531,11 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			{
 				// If the caret is at the start, the first character is removed instead, so every
 				// pass shortens the text and the loop always ends.
-				int num = ((TextBoxBase)sender).SelectionStart - 1;
-				if (num < 0)
-					num = 0;
-				((Control)sender).Text = ((Control)sender).Text.Remove(num, 1);
-				((TextBoxBase)sender).SelectionStart = num;
+				int removeIndex = ((TextBoxBase)sender).SelectionStart - 1;
+				if (removeIndex < 0)
+					removeIndex = 0;
+				((Control)sender).Text = ((Control)sender).Text.Remove(removeIndex, 1);
+				((TextBoxBase)sender).SelectionStart = removeIndex;
 			}
 			((Control)sender).TextChanged += new EventHandler(this.textBox_ShareFolder_TextChanged);
 			this.bChangedItem = true;
@@ -610,8 +609,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
 		private void comboBox_Color_mode_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			int selectedIndex1 = this.comboBox_Color_mode.SelectedIndex;
-			if (selectedIndex1 == 0)
+			int colorModeIndex = this.comboBox_Color_mode.SelectedIndex;
+			if (colorModeIndex == 0)
 			{
 				this.panelBlackWhite.Visible = true;
 				this.panelColorGrayscale.Visible = false;
@@ -625,7 +624,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				this.checkBox_ColorMode.Enabled = this.checkBox_Resolution.Enabled = this.checkBox_BWFiletype.Enabled = this.checkBox_BWOriginalImage.Enabled = this.checkBox_CFileType.Enabled = this.checkBox_COriginalImage.Enabled = this.checkBox_FileSeparation.Enabled = this.checkBox_Scanning.Enabled = false;
 			// The quality index is saved before the file type handler runs, because that handler
 			// clears and refills the quality list and may replace the selection.
-			int selectedIndex2 = this.comboBox_quality_Color.SelectedIndex;
+			int qualityIndex = this.comboBox_quality_Color.SelectedIndex;
 			this.comboBox_filetype_Color_SelectedIndexChanged(sender, e);
 			if (this.comboBox_Color_mode.SelectedIndex == 0)
 			{
@@ -659,7 +658,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				// In the short quality list cases, the quality selected before the mode switch is
 				// put back after the list was rebuilt.
 				if (this.comboBox_filetype_Color.SelectedIndex == 3 && this.radioButtonOutputByPageOn.Checked || this.comboBox_filetype_Color.SelectedIndex == 2 && !this.radioButtonOutputByPageOn.Checked)
-					this.comboBox_quality_Color.SelectedIndex = selectedIndex2;
+					this.comboBox_quality_Color.SelectedIndex = qualityIndex;
 				this.bTODefault = false;
 			}
 			this.bChangedItem = true;
@@ -667,8 +666,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
 		private void outputByPageCheckedChanged(object sender, EventArgs e)
 		{
-			int selectedIndex3 = this.comboBox_filetype_Color.SelectedIndex;
-			int selectedIndex4 = this.comboBox_quality_Color.SelectedIndex;
+			int fileTypeIndex = this.comboBox_filetype_Color.SelectedIndex;
+			int qualityIndex = this.comboBox_quality_Color.SelectedIndex;
 			this.comboBox_filetype_Color.Items.Clear();
 			if (this.radioButtonOutputByPageOn.Checked)
 			{
@@ -676,8 +675,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 					this.comboBox_filetype_Color.Items.Add(str);
 				// With output by page on, the full file type list is shown, so an index of 2 from
 				// the shorter list maps to index 3 in the full list.
-				if (selectedIndex3 == 2)
-					selectedIndex3 = 3;
+				if (fileTypeIndex == 2)
+					fileTypeIndex = 3;
 			}
 			else
 			{
@@ -690,15 +689,15 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				}
 				// An old index of 2 pointed at the entry that is no longer listed, so the
 				// selection falls back to the first file type.
-				if (selectedIndex3 == 2)
-					selectedIndex3 = 0;
-				else if (selectedIndex3 == 3)
-					selectedIndex3 = 2;
+				if (fileTypeIndex == 2)
+					fileTypeIndex = 0;
+				else if (fileTypeIndex == 3)
+					fileTypeIndex = 2;
 			}
-			this.comboBox_filetype_Color.SelectedIndex = selectedIndex3;
+			this.comboBox_filetype_Color.SelectedIndex = fileTypeIndex;
 			// The quality index is restored after the file type change, because the file type
 			// change handler rebuilds the quality list.
-			this.comboBox_quality_Color.SelectedIndex = selectedIndex4;
+			this.comboBox_quality_Color.SelectedIndex = qualityIndex;
 			this.bChangedItem = true;
 		}
 

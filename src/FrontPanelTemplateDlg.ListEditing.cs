@@ -96,9 +96,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
           return;
         }
 
-        // Column 2 is the workflow name and key into m_Items. Column 4 is the bit-flag setting
+        // Column 2 is the control name and key into m_Items. Column 4 is the bit-flag setting
         // value.
-        string type = dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString();
+        string controlName = dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString();
         int settingvalue = Convert.ToInt32(dataGridView_WorkflowDataList.SelectedRows[0].Cells[4].Value);
 
         ///////////////////////////////////////////////////////
@@ -135,8 +135,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         ///////////////////////////////////////////////////////
         // リストボックスアイテムの更新
         ///////////////////////////////////////////////////////
-        List<string> itemHashtable = new List<string>();
-        itemHashtable = (List<string>)this.m_Items[type];
+        List<string> items = new List<string>();
+        items = (List<string>)this.m_Items[controlName];
 
         workflowSettingsDataSet.DataTable3.Clear();
 
@@ -145,8 +145,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         // empty.
         if (dataGridView_WorkflowDataList.SelectedRows[0].Cells[1].Value.ToString() == ((int)ItemMode.MULTIITEM).ToString()) {
 
-          if (itemHashtable != null && itemHashtable.Count != 0) {
-            foreach (string keyString in itemHashtable) {
+          if (items != null && items.Count != 0) {
+            foreach (string keyString in items) {
               workflowSettingsDataSet.DataTable3.AddDataTable3Row(keyString);
             }
           }
@@ -213,25 +213,25 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
           return;
         }
 
-        List<String> workFlowNumbers = new List<String>();
+        List<String> controlNames = new List<String>();
 
         // Names are collected before any row is deleted. Deleting rows while reading SelectedRows
         // would change the collection being indexed.
         for (int i = 0; i < dataGridView_WorkflowDataList.SelectedRows.Count; i++) {
-          workFlowNumbers.Add(dataGridView_WorkflowDataList.SelectedRows[i].Cells[2].Value.ToString());
+          controlNames.Add(dataGridView_WorkflowDataList.SelectedRows[i].Cells[2].Value.ToString());
         }
 
         // The grid sees the removal only once it is done: under Mono it selects a row that is
         // already gone from the table while a row is deleted.
         dataTable2BindingSource1.RaiseListChangedEvents = false;
-        foreach (String workFlowNumber in workFlowNumbers) {
+        foreach (String controlName in controlNames) {
           DataRowCollection rows = this.workflowSettingsDataSet.DataTable2.Rows;
           // Only the first row with a matching name is removed, together with its item list in
           // m_Items. AcceptChanges right after Delete removes the row, and the break stops the
           // foreach before the changed collection is enumerated again.
           foreach (WorkflowSettingsDataSet.DataTable2Row row in rows) {
-            if (row.ItemName == workFlowNumber) {
-              m_Items.Remove(workFlowNumber); 
+            if (row.ItemName == controlName) {
+              m_Items.Remove(controlName); 
 
               row.Delete();
               this.workflowSettingsDataSet.DataTable2.AcceptChanges();
@@ -267,8 +267,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
 
       string fname = null;
       int ftype = -1;
-      string param = null;
-      int ftype2 = -1;
+      string instruction = null;
+      int property = -1;
 
       int before_index = -1;
 
@@ -279,8 +279,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
           before_index = this.dataGridView_WorkflowDataList.SelectedRows[0].Index;
           fname = dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString();
           ftype = Convert.ToInt32(dataGridView_WorkflowDataList.SelectedRows[0].Cells[1].Value);
-          param = dataGridView_WorkflowDataList.SelectedRows[0].Cells[3].Value.ToString();
-          ftype2 = Convert.ToInt32(dataGridView_WorkflowDataList.SelectedRows[0].Cells[4].Value);
+          instruction = dataGridView_WorkflowDataList.SelectedRows[0].Cells[3].Value.ToString();
+          property = Convert.ToInt32(dataGridView_WorkflowDataList.SelectedRows[0].Cells[4].Value);
         } else {
           return;
         }
@@ -304,8 +304,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         dataGridView_WorkflowDataList.Rows[before_index].Cells[4].Value = dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[4].Value.ToString().Clone();
         dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[1].Value = ftype;
         dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[2].Value = fname;
-        dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[3].Value = param;
-        dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[4].Value = ftype2;
+        dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[3].Value = instruction;
+        dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[4].Value = property;
 
         foreach (DataGridViewRow r in dataGridView_WorkflowDataList.SelectedRows) {
           r.Selected = false;
@@ -337,8 +337,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
 
       string fname = null;
       int ftype = -1;
-      string param = null;
-      int ftype2 = -1;
+      string instruction = null;
+      int property = -1;
 
       int before_index = -1;
 
@@ -347,8 +347,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
           before_index = this.dataGridView_WorkflowDataList.SelectedRows[0].Index;
           fname = dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString();
           ftype = Convert.ToInt32(dataGridView_WorkflowDataList.SelectedRows[0].Cells[1].Value);
-          param = dataGridView_WorkflowDataList.SelectedRows[0].Cells[3].Value.ToString();
-          ftype2 = Convert.ToInt32(dataGridView_WorkflowDataList.SelectedRows[0].Cells[4].Value);
+          instruction = dataGridView_WorkflowDataList.SelectedRows[0].Cells[3].Value.ToString();
+          property = Convert.ToInt32(dataGridView_WorkflowDataList.SelectedRows[0].Cells[4].Value);
         } else {
           return;
         }
@@ -371,8 +371,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         dataGridView_WorkflowDataList.Rows[before_index].Cells[4].Value = dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[4].Value.ToString().Clone();
         dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[1].Value = ftype;
         dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[2].Value = fname;
-        dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[3].Value = param;
-        dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[4].Value = ftype2;
+        dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[3].Value = instruction;
+        dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[4].Value = property;
 
         foreach (DataGridViewRow r in dataGridView_WorkflowDataList.SelectedRows) {
           r.Selected = false;

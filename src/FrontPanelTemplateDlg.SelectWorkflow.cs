@@ -541,22 +541,22 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                                             break;
                                     }
 
-                                    // iconsel is a bit set: 0x01 for multiple selection, 0x10 when
+                                    // controlProperty is a bit set: 0x01 for multiple selection, 0x10 when
                                     // selection is not required, and nNEWITEM when new items are
                                     // allowed. For example, multiple selection with optional
                                     // selection gives 0x11.
-                                    int iconsel = 0;
+                                    int controlProperty = 0;
                                     if (workflowData.bMultipleSelected == WorkflowSettingsValue.OnOff.ON)
-                                        iconsel |= 0x01;
+                                        controlProperty |= 0x01;
 
                                     if (workflowData.bMustSelect == WorkflowSettingsValue.OnOff.OFF)
-                                        iconsel |= 0x10;
+                                        controlProperty |= 0x10;
 
                                     if (workflowData.bNewItem == WorkflowSettingsValue.OnOff.ON)
-                                        iconsel |= nNEWITEM;
+                                        controlProperty |= nNEWITEM;
 
                                     workflowSettingsDataSet.DataTable2.AddDataTable2Row(workflowData.sItemName, iconind, 
-                                        workflowData.sInstructionMessage, iconsel);
+                                        workflowData.sInstructionMessage, controlProperty);
 
                                     // Duplicate item names keep the last data list in m_Items,
                                     // while DataTable2 still gets a row for each one.

@@ -287,8 +287,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     workflowSettingsValue.LoginUserPasswordSpecified = true;
                 }
 
-                WorkflowSettingsValue.CommonSettings commonSettings_1;
-                commonSettings_1 = new WorkflowSettingsValue.CommonSettings();
+                WorkflowSettingsValue.CommonSettings commonSettings;
+                commonSettings = new WorkflowSettingsValue.CommonSettings();
 
                 // The case numbers are combo box positions, so the item order in the combo boxes
                 // must match these switches. Index -1 (no selection) and any extra item leave the
@@ -296,48 +296,48 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 switch (comboBox_ResolutionValue)
                 {
                     case 0:
-                        commonSettings_1.resolution = WorkflowSettingsValue.Resolution.R100dpi;
+                        commonSettings.resolution = WorkflowSettingsValue.Resolution.R100dpi;
                         break;
                     case 1:
-                        commonSettings_1.resolution = WorkflowSettingsValue.Resolution.R200dpi;
+                        commonSettings.resolution = WorkflowSettingsValue.Resolution.R200dpi;
                         break;
                     case 2:
-                        commonSettings_1.resolution = WorkflowSettingsValue.Resolution.R300dpi;
+                        commonSettings.resolution = WorkflowSettingsValue.Resolution.R300dpi;
                         break;
                     case 3:
-                        commonSettings_1.resolution = WorkflowSettingsValue.Resolution.R400dpi;
+                        commonSettings.resolution = WorkflowSettingsValue.Resolution.R400dpi;
                         break;
                     case 4:
-                        commonSettings_1.resolution = WorkflowSettingsValue.Resolution.R600dpi;
+                        commonSettings.resolution = WorkflowSettingsValue.Resolution.R600dpi;
                         break;
                     case 5:
-                        commonSettings_1.resolution = WorkflowSettingsValue.Resolution.R1200dpi;
+                        commonSettings.resolution = WorkflowSettingsValue.Resolution.R1200dpi;
                         break;
                     default:
                         break;
                 }
 
-                commonSettings_1.sFileName = textBox_FileNameValue;
+                commonSettings.sFileName = textBox_FileNameValue;
 
                 if (radioButtonOutputByPageOnValue == radioButtonOutputByPageOnValueOn)
                 {
-                    commonSettings_1.bOutputPerPage = WorkflowSettingsValue.OnOff.On;
+                    commonSettings.bOutputPerPage = WorkflowSettingsValue.OnOff.On;
                 }
                 else
                 {
-                    commonSettings_1.bOutputPerPage = WorkflowSettingsValue.OnOff.Off;
+                    commonSettings.bOutputPerPage = WorkflowSettingsValue.OnOff.Off;
                 }
 
                 if (radioButtonContinuousScanOnValue)
                 {
-                    commonSettings_1.bContinueScan = WorkflowSettingsValue.OnOff.On;
+                    commonSettings.bContinueScan = WorkflowSettingsValue.OnOff.On;
                 }
                 else
                 {
-                    commonSettings_1.bContinueScan = WorkflowSettingsValue.OnOff.Off;
+                    commonSettings.bContinueScan = WorkflowSettingsValue.OnOff.Off;
                 }
 
-                workflowSettingsValue.CommonSettingsData = commonSettings_1;
+                workflowSettingsValue.CommonSettingsData = commonSettings;
 
                 // radio is passed back to the caller as a 1-based copy of the colour mode index,
                 // e.g. index 2 (BlackAndWhite) gives 3. With no selection, both radio and
@@ -363,16 +363,16 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     workflowSettingsValue.ImageModeData = WorkflowSettingsValue.ImageMode.Certificate;
                 }
 
-                WorkflowSettingsValue.BlackAndWhite blackAndWhite_1;
-                blackAndWhite_1 = new WorkflowSettingsValue.BlackAndWhite();
+                WorkflowSettingsValue.BlackAndWhite blackAndWhite;
+                blackAndWhite = new WorkflowSettingsValue.BlackAndWhite();
 
                 switch (comboBox_FileType_BWValue)
                 {
                     case 0:
-                        blackAndWhite_1.fileType = WorkflowSettingsValue.FileType.single_Tiff;
+                        blackAndWhite.fileType = WorkflowSettingsValue.FileType.single_Tiff;
                         break;
                     case 1:
-                        blackAndWhite_1.fileType = WorkflowSettingsValue.FileType.multi_Tiff;
+                        blackAndWhite.fileType = WorkflowSettingsValue.FileType.multi_Tiff;
                         break;
                     default:
                         break;
@@ -380,49 +380,49 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 switch (comboBox_OriQuality_BWValue)
                 {
                     case 0:
-                        blackAndWhite_1.originalImage = WorkflowSettingsValue.OriginalImage.condensation;
+                        blackAndWhite.originalImage = WorkflowSettingsValue.OriginalImage.condensation;
                         break;
                     case 1:
-                        blackAndWhite_1.originalImage = WorkflowSettingsValue.OriginalImage.pale;
+                        blackAndWhite.originalImage = WorkflowSettingsValue.OriginalImage.pale;
                         break;
                     case 2:
-                        blackAndWhite_1.originalImage = WorkflowSettingsValue.OriginalImage.standard;
+                        blackAndWhite.originalImage = WorkflowSettingsValue.OriginalImage.standard;
                         break;
                     case 3:
-                        blackAndWhite_1.originalImage = WorkflowSettingsValue.OriginalImage.deep;
+                        blackAndWhite.originalImage = WorkflowSettingsValue.OriginalImage.deep;
                         break;
                     default:
                         break;
                 }
-                workflowSettingsValue.BlackAndWhiteData = blackAndWhite_1;
+                workflowSettingsValue.BlackAndWhiteData = blackAndWhite;
 
-                WorkflowSettingsValue.ColorGrayscale colorGrayscale_1;
-                colorGrayscale_1 = new WorkflowSettingsValue.ColorGrayscale();
+                WorkflowSettingsValue.ColorGrayscale colorGrayscale;
+                colorGrayscale = new WorkflowSettingsValue.ColorGrayscale();
 
 
                 switch (comboBox_filetype_ColorValue)
                 {
                     case 0:
-                        colorGrayscale_1.fileType = WorkflowSettingsValue.FileType.single_Tiff;
+                        colorGrayscale.fileType = WorkflowSettingsValue.FileType.single_Tiff;
                         break;
                     case 1:
-                        colorGrayscale_1.fileType = WorkflowSettingsValue.FileType.multi_Tiff;
+                        colorGrayscale.fileType = WorkflowSettingsValue.FileType.multi_Tiff;
                         break;
                     case 2:
 
                         // The third colour file type depends on the output-per-page setting
                         // decided above, so that must be set before this switch runs. Per page
                         // gives plain PDF; otherwise it gives highly compressed PDF.
-                        if (commonSettings_1.bOutputPerPage == WorkflowSettingsValue.OnOff.On)
+                        if (commonSettings.bOutputPerPage == WorkflowSettingsValue.OnOff.On)
                         {
-                            colorGrayscale_1.fileType = WorkflowSettingsValue.FileType.pdf;
+                            colorGrayscale.fileType = WorkflowSettingsValue.FileType.pdf;
                         }
-                        else if (commonSettings_1.bOutputPerPage == WorkflowSettingsValue.OnOff.Off)
+                        else if (commonSettings.bOutputPerPage == WorkflowSettingsValue.OnOff.Off)
                         {
-                            colorGrayscale_1.fileType = WorkflowSettingsValue.FileType.highComp_PDF;
+                            colorGrayscale.fileType = WorkflowSettingsValue.FileType.highComp_PDF;
                         }
                         break;
-                    case 3: colorGrayscale_1.fileType = WorkflowSettingsValue.FileType.highComp_PDF;
+                    case 3: colorGrayscale.fileType = WorkflowSettingsValue.FileType.highComp_PDF;
                         break;
                     default:
                         break;
@@ -430,27 +430,27 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 // The quality combo carries two meanings. For highly compressed PDF its index
                 // picks a compression quality; for every other type it picks a JPEG level. Any
                 // index past the listed cases, including -1, maps to h95 or None.
-                if (colorGrayscale_1.fileType != WorkflowSettingsValue.FileType.highComp_PDF)
+                if (colorGrayscale.fileType != WorkflowSettingsValue.FileType.highComp_PDF)
                 {
                     switch (comboBox_quality_ColorValue)
                     {
                         case 0:
-                            colorGrayscale_1.jpegImage = WorkflowSettingsValue.JpegImage.h50;
+                            colorGrayscale.jpegImage = WorkflowSettingsValue.JpegImage.h50;
                             break;
                         case 1:
-                            colorGrayscale_1.jpegImage = WorkflowSettingsValue.JpegImage.h60;
+                            colorGrayscale.jpegImage = WorkflowSettingsValue.JpegImage.h60;
                             break;
                         case 2:
-                            colorGrayscale_1.jpegImage = WorkflowSettingsValue.JpegImage.h75;
+                            colorGrayscale.jpegImage = WorkflowSettingsValue.JpegImage.h75;
                             break;
                         case 3:
-                            colorGrayscale_1.jpegImage = WorkflowSettingsValue.JpegImage.h85;
+                            colorGrayscale.jpegImage = WorkflowSettingsValue.JpegImage.h85;
                             break;
                         case 4:
-                            colorGrayscale_1.jpegImage = WorkflowSettingsValue.JpegImage.h90;
+                            colorGrayscale.jpegImage = WorkflowSettingsValue.JpegImage.h90;
                             break;
                         default:
-                            colorGrayscale_1.jpegImage = WorkflowSettingsValue.JpegImage.h95;
+                            colorGrayscale.jpegImage = WorkflowSettingsValue.JpegImage.h95;
                             break;
                     }
                 }
@@ -459,16 +459,16 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     switch (comboBox_quality_ColorValue)
                     {
                         case 0:
-                            colorGrayscale_1.highCompressPDF = WorkflowSettingsValue.HighCompressionPDFQuality.High;
+                            colorGrayscale.highCompressPDF = WorkflowSettingsValue.HighCompressionPDFQuality.High;
                             break;
                         case 1:
-                            colorGrayscale_1.highCompressPDF = WorkflowSettingsValue.HighCompressionPDFQuality.Standard;
+                            colorGrayscale.highCompressPDF = WorkflowSettingsValue.HighCompressionPDFQuality.Standard;
                             break;
                         case 2:
-                            colorGrayscale_1.highCompressPDF = WorkflowSettingsValue.HighCompressionPDFQuality.Normal;
+                            colorGrayscale.highCompressPDF = WorkflowSettingsValue.HighCompressionPDFQuality.Normal;
                             break;
                         default:
-                            colorGrayscale_1.highCompressPDF = WorkflowSettingsValue.HighCompressionPDFQuality.None;
+                            colorGrayscale.highCompressPDF = WorkflowSettingsValue.HighCompressionPDFQuality.None;
                             break;
                     }
                 }
@@ -480,19 +480,19 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 switch (comboBox_OriQuality_colorValue)
                 {
                     case 0:
-                        colorGrayscale_1.originalImage = WorkflowSettingsValue.OriginalImage.condensation;
+                        colorGrayscale.originalImage = WorkflowSettingsValue.OriginalImage.condensation;
                         break;
                     case 1:
-                        colorGrayscale_1.originalImage = WorkflowSettingsValue.OriginalImage.pale;
+                        colorGrayscale.originalImage = WorkflowSettingsValue.OriginalImage.pale;
                         break;
                     case 2:
-                        colorGrayscale_1.originalImage = WorkflowSettingsValue.OriginalImage.standard;
+                        colorGrayscale.originalImage = WorkflowSettingsValue.OriginalImage.standard;
                         break;
                     default:
                         break;
                 }
 
-                workflowSettingsValue.ColorGrayscaleData = colorGrayscale_1;
+                workflowSettingsValue.ColorGrayscaleData = colorGrayscale;
 
                 //for t4
                 if (m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.NETWORK_V1)

@@ -984,9 +984,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                         // loop through the item rows...and delete the selected rows
                         foreach (string item in items)
                         {
-                            DataRowCollection dataRow = workflowSettingsDataSet.DataTable3.Rows;
+                            DataRowCollection rows = workflowSettingsDataSet.DataTable3.Rows;
 
-                            foreach (WorkflowSettingsDataSet.DataTable3Row row in dataRow)
+                            foreach (WorkflowSettingsDataSet.DataTable3Row row in rows)
                             {
                                 // find the selected item in item list
                                 if (row.Item == item)
@@ -1020,20 +1020,20 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 // message box is shown.
                 m_Items.Remove(dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString());
 
-                // After deleting any item in the Item List, store the temp hash table
-                // with the modified item list so that the changes can be saved.
-                List<string> tempHash = new List<string>();
+                // After deleting any item in the Item List, store the remaining items
+                // as the modified item list so that the changes can be saved.
+                List<string> remainingItems = new List<string>();
                 if (workflowSettingsDataSet.DataTable3.Rows.Count > 0)
                 {
-                    foreach (DataRow tempHashDataRow in workflowSettingsDataSet.DataTable3.Rows)
+                    foreach (DataRow itemRow in workflowSettingsDataSet.DataTable3.Rows)
                     {
                         // Column 0 of each remaining row is stored, so the saved list keeps the
                         // current display order.
-                        tempHash.Add(tempHashDataRow[0].ToString());
+                        remainingItems.Add(itemRow[0].ToString());
                     }
                 }
 
-                m_Items.Add(dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString(), tempHash);
+                m_Items.Add(dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString(), remainingItems);
                 disableAddItem();
                 // This marks the item list for the selected control as changed, so there are
                 // changes to save.
