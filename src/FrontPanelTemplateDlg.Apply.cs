@@ -422,7 +422,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             {
                 // A disabled resolution box is forced to index 3, so the list must hold at least
                 // four items, or setting SelectedIndex throws ArgumentOutOfRangeException.
-                comboBox_Resolution.SelectedIndex = 3;
+                comboBox_Resolution.SelectedIndex = (int)CommandParam.RESOLUTION.R300;
             }
         }
         //SEのログイン可能状態を確認

@@ -421,20 +421,20 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         }
 
         /// <summary>
-        /// Bit 0x01 means multiple selection (the multiple-item button is checked and the one-item
-        /// button is not), nNEWITEM marks new-item entry, and 0x0010 marks no-select. For example,
+        /// Bit nMULTIPLE means multiple selection (the multiple-item button is checked and the one-item
+        /// button is not), nNEWITEM marks new-item entry, and nALLOWNOSELECT marks no-select. For example,
         /// multiple selection plus no-select gives 0x11.
         /// </summary>
         private int getControlProperty() {
             int controlProperty = 0;
             if(radioButton_oneitem.Checked == false && radioButton_multipleitem.Checked == true) {
-                controlProperty |= 0x01;
+                controlProperty |= nMULTIPLE;
             }
             if(checkBox_NewItem.Checked == true) {
                 controlProperty |= nNEWITEM;
             }
             if(checkBox_noselect.Checked == true) {
-                controlProperty |= 0x0010;
+                controlProperty |= nALLOWNOSELECT;
             }
             return controlProperty;
         }

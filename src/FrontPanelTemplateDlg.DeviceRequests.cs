@@ -181,7 +181,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
                         // Rows whose second column holds "0" must have a non-empty selection list
                         // before anything is sent. Other rows skip this check.
-                        if (dgvRow.Cells[1].Value.ToString() == (0).ToString())
+                        if (dgvRow.Cells[1].Value.ToString() == ((int)ItemMode.MULTIITEM).ToString())
                         {
                             if (bReorderedItems)
                             {

@@ -368,8 +368,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             radioButtonContinuousScanOff.Checked = true;
             comboBox_FileType_BW.SelectedIndex = comboBox_OriQuality_color.SelectedIndex = comboBox_OriQuality_BW.SelectedIndex =
                 comboBox_filetype_Color.SelectedIndex = 0;
-            comboBox_Resolution.SelectedIndex = 3;
-            comboBox_quality_Color.SelectedIndex = 2;
+            comboBox_Resolution.SelectedIndex = (int)CommandParam.RESOLUTION.R300;
+            comboBox_quality_Color.SelectedIndex = (int)CommandParam.QUALITY.Q60;
             workflowSettingsDataSet.DataTable2.Clear();
             if(m_deviceSettingsValue.SupportType == DeviceSettingsValue.SUPPORT_TYPE.SheetExtension)
             {

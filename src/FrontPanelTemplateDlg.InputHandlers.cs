@@ -196,7 +196,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			// instead of the old index.
 			if (this.comboBox_quality_Color.Items.Count > 0 && this.comboBox_quality_Color.Items[0].ToString().Equals(resmgr.GetString("IDS_QUALITY5")))
 				bShortQualityList = true;
-			if (this.comboBox_Color_mode.SelectedIndex != 0)
+			if (this.comboBox_Color_mode.SelectedIndex != (int)CommandParam.IMAGE_MODE.BW)
 				this.comboBox_OriQuality_color.Enabled = true;
 			this.comboBox_quality_Color.Items.Clear();
 			this.comboBox_Resolution.Enabled = true;
@@ -205,14 +205,14 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				// With output by page on, file type 3 gets the short quality list. With it off,
 				// the same list is tied to file type 2. This matches the index remapping in
 				// outputByPageCheckedChanged.
-				if (this.comboBox_filetype_Color.SelectedIndex == 3)
+				if (this.comboBox_filetype_Color.SelectedIndex == (int)CommandParam.FILE_TYPE_COLOR.ENCRYPT)
 				{
 					this.comboBox_quality_Color.Items.Add(resmgr.GetString("IDS_QUALITY5"));
 					this.comboBox_quality_Color.Items.Add(resmgr.GetString("IDS_QUALITY3"));
 					this.comboBox_quality_Color.Items.Add(resmgr.GetString("IDS_QUALITY1"));
 					this.comboBox_quality_Color.SelectedIndex = 1;
 					this.comboBox_OriQuality_color.Enabled = false;
-					if (this.comboBox_Color_mode.SelectedIndex != 0)
+					if (this.comboBox_Color_mode.SelectedIndex != (int)CommandParam.IMAGE_MODE.BW)
 						this.comboBox_Resolution.Enabled = false;
 				}
 				else
@@ -220,24 +220,24 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 					foreach (string str in this.slstDefaultQuality)
 						this.comboBox_quality_Color.Items.Add(str);
 					if (bShortQualityList)
-						this.comboBox_quality_Color.SelectedIndex = 2;
+						this.comboBox_quality_Color.SelectedIndex = (int)CommandParam.QUALITY.Q60;
 					else
 						this.comboBox_quality_Color.SelectedIndex = qualityIndex;
 				}
 			}
-			else if (this.comboBox_filetype_Color.SelectedIndex == 2)
+			else if (this.comboBox_filetype_Color.SelectedIndex == (int)CommandParam.FILE_TYPE_ONE_PAGE.ENCRYPT)
 			{
 				this.comboBox_quality_Color.Items.Add(resmgr.GetString("IDS_QUALITY5"));
 				this.comboBox_quality_Color.Items.Add(resmgr.GetString("IDS_QUALITY3"));
 				this.comboBox_quality_Color.Items.Add(resmgr.GetString("IDS_QUALITY1"));
 				this.comboBox_quality_Color.SelectedIndex = 1;
 				this.comboBox_OriQuality_color.Enabled = false;
-				this.comboBox_OriQuality_color.SelectedIndex = 0;
-				if (this.comboBox_Color_mode.SelectedIndex != 0)
+				this.comboBox_OriQuality_color.SelectedIndex = (int)CommandParam.ORIGINAL_QUALITY.LOW;
+				if (this.comboBox_Color_mode.SelectedIndex != (int)CommandParam.IMAGE_MODE.BW)
 				{
 					// For a non-black-and-white colour mode, this file type forces resolution
 					// index 3 and locks the resolution combo.
-					this.comboBox_Resolution.SelectedIndex = 3;
+					this.comboBox_Resolution.SelectedIndex = (int)CommandParam.RESOLUTION.R300;
 					this.comboBox_Resolution.Enabled = false;
 				}
 			}
@@ -246,7 +246,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				foreach (string str in this.slstDefaultQuality)
 					this.comboBox_quality_Color.Items.Add(str);
 				if (bShortQualityList)
-					this.comboBox_quality_Color.SelectedIndex = 2;
+					this.comboBox_quality_Color.SelectedIndex = (int)CommandParam.QUALITY.Q60;
 				else
 					this.comboBox_quality_Color.SelectedIndex = qualityIndex;
 			}
@@ -626,17 +626,17 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			// clears and refills the quality list and may replace the selection.
 			int qualityIndex = this.comboBox_quality_Color.SelectedIndex;
 			this.comboBox_filetype_Color_SelectedIndexChanged(sender, e);
-			if (this.comboBox_Color_mode.SelectedIndex == 0)
+			if (this.comboBox_Color_mode.SelectedIndex == (int)CommandParam.IMAGE_MODE.BW)
 			{
 				this.comboBox_OriQuality_BW.SelectedIndex = this.comboBox_OriQuality_color.SelectedIndex;
 				// These file type and output-by-page combinations have no counterpart in the
 				// black-and-white list. The black-and-white type is reset to 0, and bTODefault
 				// records that the colour type must be restored from the black-and-white type on
 				// the way back.
-				if (this.comboBox_filetype_Color.SelectedIndex == 3 && this.radioButtonOutputByPageOn.Checked || this.comboBox_filetype_Color.SelectedIndex == 2 && this.radioButtonOutputByPageOn.Checked || this.comboBox_filetype_Color.SelectedIndex == 2 && !this.radioButtonOutputByPageOn.Checked)
+				if (this.comboBox_filetype_Color.SelectedIndex == (int)CommandParam.FILE_TYPE_COLOR.ENCRYPT && this.radioButtonOutputByPageOn.Checked || this.comboBox_filetype_Color.SelectedIndex == (int)CommandParam.FILE_TYPE_COLOR.JPEG && this.radioButtonOutputByPageOn.Checked || this.comboBox_filetype_Color.SelectedIndex == (int)CommandParam.FILE_TYPE_ONE_PAGE.ENCRYPT && !this.radioButtonOutputByPageOn.Checked)
 				{
 					if (this.comboBox_FileType_BW.Visible)
-						this.comboBox_FileType_BW.SelectedIndex = 0;
+						this.comboBox_FileType_BW.SelectedIndex = (int)CommandParam.FILE_TYPE_BW.TIFF;
 					this.bTODefault = true;
 				}
 				else
@@ -649,15 +649,15 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			{
 				// Black-and-white original quality index 3 has no colour counterpart, so it maps
 				// to colour index 0.
-				if (this.comboBox_OriQuality_BW.SelectedIndex == 3)
-					this.comboBox_OriQuality_color.SelectedIndex = 0;
+				if (this.comboBox_OriQuality_BW.SelectedIndex == (int)CommandParam.ORIGINAL_QUALITY.EQUAL)
+					this.comboBox_OriQuality_color.SelectedIndex = (int)CommandParam.ORIGINAL_QUALITY.LOW;
 				else
 					this.comboBox_OriQuality_color.SelectedIndex = this.comboBox_OriQuality_BW.SelectedIndex;
 				if (this.bTODefault)
 					this.comboBox_filetype_Color.SelectedIndex = this.comboBox_FileType_BW.SelectedIndex;
 				// In the short quality list cases, the quality selected before the mode switch is
 				// put back after the list was rebuilt.
-				if (this.comboBox_filetype_Color.SelectedIndex == 3 && this.radioButtonOutputByPageOn.Checked || this.comboBox_filetype_Color.SelectedIndex == 2 && !this.radioButtonOutputByPageOn.Checked)
+				if (this.comboBox_filetype_Color.SelectedIndex == (int)CommandParam.FILE_TYPE_COLOR.ENCRYPT && this.radioButtonOutputByPageOn.Checked || this.comboBox_filetype_Color.SelectedIndex == (int)CommandParam.FILE_TYPE_ONE_PAGE.ENCRYPT && !this.radioButtonOutputByPageOn.Checked)
 					this.comboBox_quality_Color.SelectedIndex = qualityIndex;
 				this.bTODefault = false;
 			}
@@ -675,8 +675,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 					this.comboBox_filetype_Color.Items.Add(str);
 				// With output by page on, the full file type list is shown, so an index of 2 from
 				// the shorter list maps to index 3 in the full list.
-				if (fileTypeIndex == 2)
-					fileTypeIndex = 3;
+				if (fileTypeIndex == (int)CommandParam.FILE_TYPE_ONE_PAGE.ENCRYPT)
+					fileTypeIndex = (int)CommandParam.FILE_TYPE_COLOR.ENCRYPT;
 			}
 			else
 			{
@@ -684,15 +684,15 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				// is left out. Later entries shift down by one, so an old index of 3 becomes 2.
 				foreach (string str in this.slstDefaultFileType)
 				{
-					if (str != this.slstDefaultFileType[2])
+					if (str != this.slstDefaultFileType[(int)CommandParam.FILE_TYPE_COLOR.JPEG])
 						this.comboBox_filetype_Color.Items.Add(str);
 				}
 				// An old index of 2 pointed at the entry that is no longer listed, so the
 				// selection falls back to the first file type.
-				if (fileTypeIndex == 2)
-					fileTypeIndex = 0;
-				else if (fileTypeIndex == 3)
-					fileTypeIndex = 2;
+				if (fileTypeIndex == (int)CommandParam.FILE_TYPE_COLOR.JPEG)
+					fileTypeIndex = (int)CommandParam.FILE_TYPE_ONE_PAGE.TIFF;
+				else if (fileTypeIndex == (int)CommandParam.FILE_TYPE_COLOR.ENCRYPT)
+					fileTypeIndex = (int)CommandParam.FILE_TYPE_ONE_PAGE.ENCRYPT;
 			}
 			this.comboBox_filetype_Color.SelectedIndex = fileTypeIndex;
 			// The quality index is restored after the file type change, because the file type

@@ -107,10 +107,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         this.checkBox_NewItem.Checked = this.checkBox_noselect.Checked = false;
         this.buttonEditControl.Enabled = this.btnRemove.Enabled = this.radioButton_oneitem.Checked = true;
 
-        // Bit 0x1 of the setting value selects multiple-item mode. bPropertyChanged is raised
+        // Bit nMULTIPLE of the setting value selects multiple-item mode. bPropertyChanged is raised
         // before the radio button changes so its change handler does not treat this load as a user
         // edit.
-        if ((settingvalue & 0x1) != 0) {
+        if ((settingvalue & nMULTIPLE) != 0) {
           this.bPropertyChanged = true; //bPropertyChanged = trueの間はチェックボックスの変更を通知しない
           radioButton_multipleitem.Checked = true;
         } else {
@@ -122,9 +122,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         // still be reported as changes.
         this.bPropertyChanged = false; //bPropertyChanged = falseに戻します
 
-        // Bit 0x0010 is the no-select flag and bit nNEWITEM is the new-item flag. They are
-        // independent of bit 0x1, so any mix of the three can be set.
-        if ((settingvalue & 0x0010) != 0) {
+        // Bit nALLOWNOSELECT is the no-select flag and bit nNEWITEM is the new-item flag. They are
+        // independent of bit nMULTIPLE, so any mix of the three can be set.
+        if ((settingvalue & nALLOWNOSELECT) != 0) {
           checkBox_noselect.Checked = true;
         }
 

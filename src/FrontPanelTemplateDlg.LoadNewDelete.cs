@@ -61,13 +61,13 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     // the defaults match what the combo shows.
                     if (models.HiPDF == false && comboBox_filetype_Color.Items.Count >= 4)
                     {
-                        comboBox_filetype_Color.Items.RemoveAt(3);
+                        comboBox_filetype_Color.Items.RemoveAt((int)CommandParam.FILE_TYPE_COLOR.ENCRYPT);
                     }
                     // The same applies to the fourth colour mode, which is kept only when the
                     // model supports it.
                     if (models.AutoColor == false && comboBox_Color_mode.Items.Count >= 4)
                     {
-                        comboBox_Color_mode.Items.RemoveAt(3);
+                        comboBox_Color_mode.Items.RemoveAt((int)CommandParam.IMAGE_MODE.AUTO);
                     }
                     foreach (object obj in comboBox_filetype_Color.Items)
                     {

@@ -541,16 +541,16 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                                             break;
                                     }
 
-                                    // controlProperty is a bit set: 0x01 for multiple selection, 0x10 when
+                                    // controlProperty is a bit set: nMULTIPLE for multiple selection, nALLOWNOSELECT when
                                     // selection is not required, and nNEWITEM when new items are
                                     // allowed. For example, multiple selection with optional
                                     // selection gives 0x11.
                                     int controlProperty = 0;
                                     if (workflowData.bMultipleSelected == WorkflowSettingsValue.OnOff.ON)
-                                        controlProperty |= 0x01;
+                                        controlProperty |= nMULTIPLE;
 
                                     if (workflowData.bMustSelect == WorkflowSettingsValue.OnOff.OFF)
-                                        controlProperty |= 0x10;
+                                        controlProperty |= nALLOWNOSELECT;
 
                                     if (workflowData.bNewItem == WorkflowSettingsValue.OnOff.ON)
                                         controlProperty |= nNEWITEM;

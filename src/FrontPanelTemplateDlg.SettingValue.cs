@@ -593,7 +593,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     // Bit 1 enables multiple selection. Bit 16 works inverted: when set, the item
                     // is optional, and when clear, a selection is required. For example, property
                     // 17 gives multiple selection On and must-select Off.
-                    if ((m_strItems.Property & 1) != 0)
+                    if ((m_strItems.Property & nMULTIPLE) != 0)
                     {
                         dataSet.bMultipleSelected = WorkflowSettingsValue.OnOff.On;
                     }
@@ -602,7 +602,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                         dataSet.bMultipleSelected = WorkflowSettingsValue.OnOff.Off;
                     }
 
-                    if ((m_strItems.Property & 16) != 0)
+                    if ((m_strItems.Property & nALLOWNOSELECT) != 0)
                     {
                         dataSet.bMustSelect = WorkflowSettingsValue.OnOff.Off;
                     }

@@ -24,27 +24,27 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
     public partial class FrontPanelTemplateDlg : Form
     {
         /// <summary>
-        /// Field1
+        /// Property bit: multiple selection
         /// </summary>
         private const int nMULTIPLE = 1;
 
         /// <summary>
-        /// Field3
+        /// Property bit: no selection required
         /// </summary>
         private const int nALLOWNOSELECT = 16;
 
         /// <summary>
-        /// Field4
+        /// Property bit: new items may be entered
         /// </summary>
         private const int nNEWITEM = 256;
 
         /// <summary>
-        /// PortNum
+        /// HyPAS port
         /// </summary>
         private const int nPortNum = 8080;
 
         /// <summary>
-        /// Field2
+        /// SheetExtension port
         /// </summary>
         private const int nSheetExtensionPort = 9090;
 
@@ -489,7 +489,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
                 foreach (DataGridViewRow itemDataRow in dataGridView_ItemList.Rows)
                 {
-                    itemNames.Add(itemDataRow.Cells[1].Value.ToString());
+                    itemNames.Add(itemDataRow.Cells[ItemDlg.INDEX_ITEM].Value.ToString());
                 }
 
                 return itemNames;
