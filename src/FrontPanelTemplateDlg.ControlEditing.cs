@@ -40,35 +40,27 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         }
 
         private void textBox_WorkflowName_Validated(object sender, EventArgs e) {
-            string sVal = textBox_WorkflowName.Text.Trim();
         }
 
         private void textBox_OwnerName_Validated(object sender, EventArgs e) {
-            string sVal = textBox_OwnerName.Text.Trim();
         }
 
         private void textBox_ShareFolder_Validated(object sender, EventArgs e) {
-            string sVal = textBox_ShareFolder.Text.Trim();
         }
 
         private void textBox_FileName_Validated(object sender, EventArgs e) {
-            string sVal = textBox_FileName.Text.Trim();
         }
 
         private void textBox_Password_Validated(object sender, EventArgs e) {
-            string sVal = textBox_Password.Text.Trim();
         }
 
         private void textBox_IPaddress_Validated(object sender, EventArgs e) {
-            string sVal = textBox_IPaddress.Text.Trim();
         }
 
         private void textBox_LoginUserName_Validated(object sender, EventArgs e) {
-            string sVal = textBox_LoginUserName.Text.Trim();
         }
 
         private void textBox_LoginPassword_Validated(object sender, EventArgs e) {
-            string sVal = textBox_LoginPassword.Text.Trim();
         }
 
         private void comboBox_OriQuality_color_SelectedIndexChanged(object sender, EventArgs e) {
@@ -276,8 +268,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
                 if(dataGridView_WorkflowDataList.SelectedRows.Count <= 0) {
                     return;
                 }
-                DataGridViewRow selectedControl = null;
-                selectedControl = dataGridView_WorkflowDataList.SelectedRows[0];
+                DataGridViewRow selectedControl = dataGridView_WorkflowDataList.SelectedRows[0];
                 int index = dataGridView_WorkflowDataList.SelectedRows[0].Index;
                 // The row is matched to DataTable2 by its title in cell 2. A result of -1 means no
                 // row was available to compare against.
@@ -600,8 +591,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
                 // The selected control title comes from the workflow grid. This assumes a control
                 // row is still selected while an item row is.
                 string selectedControllTitle = dataGridView_WorkflowDataList.SelectedRows[0].Cells[2].Value.ToString();
-                DataGridViewRow selectedItem = null;
-                selectedItem = dataGridView_ItemList.SelectedRows[0];
+                DataGridViewRow selectedItem = dataGridView_ItemList.SelectedRows[0];
                 int editedItemIndex = this.getIndexOfItemFromDataSet(selectedItem);
                 if (editedItemIndex == -1) return;
                 m_workflowItemDlg.Mode = InputDlg.mode.EDIT;

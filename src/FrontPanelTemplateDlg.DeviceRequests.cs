@@ -411,8 +411,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             }
             else
             {
-                List<WorkflowSettingsValue> wFlowList = new List<WorkflowSettingsValue>();
-                wFlowList = soapController.GetWorkflowList();
+                List<WorkflowSettingsValue> wFlowList = soapController.GetWorkflowList();
                 // A null or empty list means there is nothing to delete, and the method goes
                 // straight to logout.
                 if(wFlowList != null && wFlowList.Count > 0)

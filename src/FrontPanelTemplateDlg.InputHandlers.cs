@@ -175,7 +175,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 			// receives null.
 			if (!this.controllerInit(soapController, isMessageBoxEnabled))
 			{
-				lstWorkflowSettingsValue = null;
 				return null;
 			}
 			lstWorkflowSettingsValue = soapController.GetWorkflowList();

@@ -135,8 +135,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         ///////////////////////////////////////////////////////
         // リストボックスアイテムの更新
         ///////////////////////////////////////////////////////
-        List<string> items = new List<string>();
-        items = (List<string>)this.m_Items[controlName];
+        List<string> items = (List<string>)this.m_Items[controlName];
 
         workflowSettingsDataSet.DataTable3.Clear();
 

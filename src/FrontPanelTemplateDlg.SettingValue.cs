@@ -26,14 +26,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         private WorkflowSettingsValue generateSettingValue(WorkflowSettingsValue workflowSettingsValue, ref int radio, bool update)
         {
 
-            // Reference value for the output-by-page radio. Comparing against it is the same as
-            // testing the checked state directly.
-            bool radioButtonOutputByPageOnValueOn = true;
-
-
-            // Collects one ItemName per index-item row while the record is built; it is never read
-            // after the loop.
-            List<FrontPanelTemplateDlg.ItemName> WorkFlowData = new List<ItemName>();
             //---Extended workflow
 
 
@@ -51,7 +43,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 String textBox_LoginUserNameValue = "";
                 String textBox_LoginPasswordValue = "";
                 int comboBox_ResolutionValue = 0;
-                String textBox_FileName_value = "";
                 Boolean radioButtonOutputByPageOnValue = false;
                 Boolean radioButtonContinuousScanOnValue = false;
                 int comboBox_Color_modeValue = 0;
@@ -89,7 +80,6 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     textBox_LoginUserNameValue = this.textBox_LoginUserName.Text;
                     textBox_LoginPasswordValue = this.textBox_LoginPassword.Text;
                     comboBox_ResolutionValue = this.comboBox_Resolution.SelectedIndex;
-                    textBox_FileName_value = this.textBox_FileName.Text.Trim();
                     radioButtonOutputByPageOnValue = this.radioButtonOutputByPageOn.Checked;
                     radioButtonContinuousScanOnValue = this.radioButtonContinuousScanOn.Checked;
                     comboBox_Color_modeValue = this.comboBox_Color_mode.SelectedIndex;
@@ -319,7 +309,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
                 commonSettings.sFileName = textBox_FileNameValue;
 
-                if (radioButtonOutputByPageOnValue == radioButtonOutputByPageOnValueOn)
+                if (radioButtonOutputByPageOnValue)
                 {
                     commonSettings.bOutputPerPage = WorkflowSettingsValue.OnOff.On;
                 }
@@ -620,14 +610,11 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                         dataSet.bNewItem = WorkflowSettingsValue.OnOff.Off;
                     }
 
-                    List<String> tempitemDataList = new List<String>();
                     // Looks up the item's values by name. The cast throws InvalidCastException if
                     // the stored entry is not a List<String>, and a missing name behaves according
                     // to how m_Items is typed.
-                    tempitemDataList = (List<String>)m_Items[m_strItems.Name];
+                    dataSet.itemDataList = (List<String>)m_Items[m_strItems.Name];
 
-                    dataSet.itemDataList = tempitemDataList;
-                    WorkFlowData.Add(m_strItems);
                     dataSetList.Add(dataSet);
                 }
 
