@@ -36,8 +36,8 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     {
                         if (checkAccessCondition(bSaveMode,false))
                         {
-                            int radio = -1;
-                            settingValue = generateSettingValue(settingValue, ref radio, bSaveMode);
+                            int imageMode = -1;
+                            settingValue = generateSettingValue(settingValue, ref imageMode, bSaveMode);
                             // The change flag is cleared before sending. Each failure path below
                             // either sets it again or returns with it cleared.
                             bChangedItem = false;
@@ -105,7 +105,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                                                                                 textBox_ShareFolder.Text,
                                                                                 textBox_LoginUserName.Text,
                                                                                 textBox_LoginPassword.Text,
-                                                                                radio,
+                                                                                imageMode,
                                                                                 comboBox_Resolution.SelectedIndex,
                                                                                 textBox_FileName.Text.Trim(),
                                                                                 Convert.ToInt32(
@@ -259,7 +259,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                                             updateRow[6] = textBox_ShareFolder.Text;
                                             updateRow[7] = textBox_LoginUserName.Text;
                                             updateRow[8] = textBox_LoginPassword.Text;
-                                            updateRow[9] = radio;
+                                            updateRow[9] = imageMode;
                                             updateRow[10] = comboBox_Resolution.SelectedIndex;
                                             updateRow[11] = textBox_FileName.Text.Trim();
                                             updateRow[12] = Convert.ToInt32(radioButtonOutputByPageOn.Checked);
@@ -364,17 +364,17 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         /// </summary>
         private void dataGridView_WorkflowSettings_Click(object sender, System.EventArgs e)
         {
-            if (fromRtoL)
+            if (bRightClickCancelled)
             {
                 // The prompt appears only when the click moved to a different row while edits are
-                // unsaved. Cancel clears fromRtoL and keeps the change flag; OK discards the flag.
+                // unsaved. Cancel clears bRightClickCancelled and keeps the change flag; OK discards the flag.
                 if (index != prevIndex && bChangedItem)
                 {
                     if (MessageBox.Show(this, resmgr.GetString("IDS_SAVE_LIST_CHANGE_OK"),
                             this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning)
                                 == DialogResult.Cancel)
                     {
-                        fromRtoL = false;
+                        bRightClickCancelled = false;
                         return;
                     }
                     else

@@ -759,10 +759,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
  
                 if(!bAlreadySelected && bChangedItem){
                     // Switching to another workflow with unsaved changes asks for confirmation.
-                    // Cancel sets fromRtoL and returns without selecting the row. OK discards the
+                    // Cancel sets bRightClickCancelled and returns without selecting the row. OK discards the
                     // pending changes.
                     if (MessageBox.Show(this, resmgr.GetString("IDS_SAVE_LIST_CHANGE_OK"), this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel) {
-                        fromRtoL = true;
+                        bRightClickCancelled = true;
                         return;
                     }
                     bChangedItem = false;

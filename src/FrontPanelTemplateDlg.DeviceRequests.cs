@@ -266,7 +266,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
                 // The work runs on a background thread so it cannot keep the process alive. The
                 // STA apartment is set before Start because it cannot be changed afterwards.
-                thread = new Thread(new ThreadStart(Run_Apply));
+                thread = new Thread(Run_Apply);
                 thread.IsBackground = true;
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
@@ -857,7 +857,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 
                 progressBar = new ProgressBarForm(this);
 
-                thread = new Thread(new ThreadStart(Run_SelectWorkflow));
+                thread = new Thread(Run_SelectWorkflow);
                 thread.IsBackground = true;
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();

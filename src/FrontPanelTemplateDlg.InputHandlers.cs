@@ -296,7 +296,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 				this.authenticationError = false;
 				this.bMaxInfoError = false;
 				this.progressBar = new ProgressBarForm(this);
-				this.thread = new Thread(new ThreadStart(this.Run_Delete));
+				this.thread = new Thread(this.Run_Delete);
 				this.thread.IsBackground = true;
 				this.thread.SetApartmentState(ApartmentState.STA);
 				this.thread.Start();

@@ -49,7 +49,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         dataGridView_ItemList.Columns[0].HeaderCell.SortGlyphDirection = SortOrder.None;
         // The swap writes the lower row's value into the selected row first, then writes the saved
         // value into the lower row. Reversing this order would lose one of the two values.
-        dataGridView_ItemList.Rows[before_index].Cells[ItemDlg.INDEX_ITEM].Value = dataGridView_ItemList.Rows[before_index + 1].Cells[ItemDlg.INDEX_ITEM].Value.ToString().Clone();
+        dataGridView_ItemList.Rows[before_index].Cells[ItemDlg.INDEX_ITEM].Value = dataGridView_ItemList.Rows[before_index + 1].Cells[ItemDlg.INDEX_ITEM].Value.ToString();
         dataGridView_ItemList.Rows[before_index + 1].Cells[ItemDlg.INDEX_ITEM].Value = item;
 
         // The selection moves with the item so repeated presses keep moving the same entry.
@@ -297,10 +297,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         dataGridView_WorkflowDataList.Columns[4].HeaderCell.SortGlyphDirection = SortOrder.None;
         // Columns 1 to 4 are swapped between the selected row and its neighbour above. Column 0 is
         // left in place, so the row number stays with its position.
-        dataGridView_WorkflowDataList.Rows[before_index].Cells[1].Value = dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[1].Value.ToString().Clone();
-        dataGridView_WorkflowDataList.Rows[before_index].Cells[2].Value = dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[2].Value.ToString().Clone();
-        dataGridView_WorkflowDataList.Rows[before_index].Cells[3].Value = dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[3].Value.ToString().Clone();
-        dataGridView_WorkflowDataList.Rows[before_index].Cells[4].Value = dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[4].Value.ToString().Clone();
+        dataGridView_WorkflowDataList.Rows[before_index].Cells[1].Value = dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[1].Value.ToString();
+        dataGridView_WorkflowDataList.Rows[before_index].Cells[2].Value = dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[2].Value.ToString();
+        dataGridView_WorkflowDataList.Rows[before_index].Cells[3].Value = dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[3].Value.ToString();
+        dataGridView_WorkflowDataList.Rows[before_index].Cells[4].Value = dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[4].Value.ToString();
         dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[1].Value = ftype;
         dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[2].Value = fname;
         dataGridView_WorkflowDataList.Rows[before_index - 1].Cells[3].Value = instruction;
@@ -364,10 +364,10 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
         dataGridView_WorkflowDataList.Columns[3].HeaderCell.SortGlyphDirection = SortOrder.None;
         dataGridView_WorkflowDataList.Columns[4].HeaderCell.SortGlyphDirection = SortOrder.None;
         // This mirrors the Up swap but uses the neighbour below.
-        dataGridView_WorkflowDataList.Rows[before_index].Cells[1].Value = dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[1].Value.ToString().Clone();
-        dataGridView_WorkflowDataList.Rows[before_index].Cells[2].Value = dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[2].Value.ToString().Clone();
-        dataGridView_WorkflowDataList.Rows[before_index].Cells[3].Value = dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[3].Value.ToString().Clone();
-        dataGridView_WorkflowDataList.Rows[before_index].Cells[4].Value = dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[4].Value.ToString().Clone();
+        dataGridView_WorkflowDataList.Rows[before_index].Cells[1].Value = dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[1].Value.ToString();
+        dataGridView_WorkflowDataList.Rows[before_index].Cells[2].Value = dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[2].Value.ToString();
+        dataGridView_WorkflowDataList.Rows[before_index].Cells[3].Value = dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[3].Value.ToString();
+        dataGridView_WorkflowDataList.Rows[before_index].Cells[4].Value = dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[4].Value.ToString();
         dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[1].Value = ftype;
         dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[2].Value = fname;
         dataGridView_WorkflowDataList.Rows[before_index + 1].Cells[3].Value = instruction;
@@ -408,7 +408,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
           SendFileController SendFile = new SendFileController();
           // A mapped drive letter is rejected. The field must hold a share name that other
           // machines can resolve.
-          if (SendFile.IsMapFolder(dlg.SelectedPath.ToString())) {
+          if (SendFile.IsMapFolder(dlg.SelectedPath)) {
             MessageBox.Show(this, resmgr.GetString("exc_enter_network_address"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             textBox_ShareFolder.Text = "";
             return;
@@ -418,7 +418,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
           FolderOperatorController FolderOperator = new FolderOperatorController();
           string sharename = null;
 
-          sharename = FolderOperator.GetShareName(dlg.SelectedPath.ToString());
+          sharename = FolderOperator.GetShareName(dlg.SelectedPath);
 
           // 共有されているフォルダか判定する
           if (sharename == null || sharename == string.Empty) {

@@ -21,9 +21,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         /// </summary>
         /// <returns>The workflow settings value.</returns>
         /// <param name="workflowSettingsValue">Workflow settings value.</param>
-        /// <param name="radio">Radio.</param>
+        /// <param name="imageMode">The colour mode index plus one, as the list keeps it in its ImageMode column.</param>
         /// <param name="update">If set to <c>true</c> update.</param>
-        private WorkflowSettingsValue generateSettingValue(WorkflowSettingsValue workflowSettingsValue, ref int radio, bool update)
+        private WorkflowSettingsValue generateSettingValue(WorkflowSettingsValue workflowSettingsValue, ref int imageMode, bool update)
         {
 
             //---Extended workflow
@@ -329,27 +329,27 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
                 workflowSettingsValue.CommonSettingsData = commonSettings;
 
-                // radio is passed back to the caller as a 1-based copy of the colour mode index,
-                // e.g. index 2 (BlackAndWhite) gives 3. With no selection, both radio and
+                // imageMode is passed back to the caller as a 1-based copy of the colour mode index,
+                // e.g. index 2 (BlackAndWhite) gives 3. With no selection, both imageMode and
                 // ImageModeData keep their previous values.
                 if (comboBox_Color_modeValue == 0)
                 {
-                    radio = 1;
+                    imageMode = 1;
                     workflowSettingsValue.ImageModeData = WorkflowSettingsValue.ImageMode.AutoTwoSideColorText;
                 }
                 else if (comboBox_Color_modeValue == 1)
                 {
-                    radio = 2;
+                    imageMode = 2;
                     workflowSettingsValue.ImageModeData = WorkflowSettingsValue.ImageMode.Color;
                 }
                 else if (comboBox_Color_modeValue == 2)
                 {
-                    radio = 3;
+                    imageMode = 3;
                     workflowSettingsValue.ImageModeData = WorkflowSettingsValue.ImageMode.BlackAndWhite;
                 }
                 else if (comboBox_Color_modeValue == 3)
                 {
-                    radio = 4;
+                    imageMode = 4;
                     workflowSettingsValue.ImageModeData = WorkflowSettingsValue.ImageMode.Certificate;
                 }
 

@@ -246,9 +246,9 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         private bool bMaxInfoError = false;
 
         /// <summary>
-        /// Defines the fromRtoL in arabic format
+        /// Set when the save prompt of a right-click on another workflow was cancelled
         /// </summary>
-        private bool fromRtoL = false;
+        private bool bRightClickCancelled = false;
 
         /// <summary>
         /// Defines the index
@@ -1092,7 +1092,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 // The new order is written to m_Items at once, as add, edit and delete do.
                 dataGridView_ItemList.Rows[index].Cells[ItemDlg.INDEX_ITEM].Value =
                 dataGridView_ItemList.Rows[(index - 1)].Cells[ItemDlg.INDEX_ITEM].Value
-                    .ToString().Clone();
+                    .ToString();
                 dataGridView_ItemList.Rows[(index - 1)].Cells[ItemDlg.INDEX_ITEM].Value =
                     sTemp;
 
