@@ -481,7 +481,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
          * Name     : buttonAddItem_Click()
          * Input    :
          * Return   :
-         * Explain  : ÉAÉCÉeÉÄÇÃí«â¡
+         * Explain  : アイテムの追加
          * Comment  :
          * ----------------------------------------------------- */
         private void buttonAddItem_Click(object sender, EventArgs e) {
@@ -577,7 +577,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI {
          * Name     : buttonEditItem_Click()
          * Input    :
          * Return   :
-         * Explain  : ÉAÉCÉeÉÄÇÃï“èW
+         * Explain  : アイテムの編集
          * Comment  :
          * ----------------------------------------------------- */
         private void buttonEditItem_Click(object sender, EventArgs e) {
