@@ -564,7 +564,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         /// Reads the device authentication mode. Both NETWORK and LOCAL set authentication mode on,
         /// DISABLED turns it off, and any other value keeps the previous setting.
         /// </summary>
-        public bool checkAuthentication(bool enableMesssageBox)
+        public bool checkAuthentication(bool enableMessageBox)
         {
             try
             {
@@ -635,7 +635,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 logger.Debug("FrontPanelTemplateDlg : checkAuthentication() Finish");
                 // bFailedToConnect is set only when the caller asked for messages, so a silent
                 // check leaves it unchanged.
-                if (enableMesssageBox)
+                if (enableMessageBox)
                 {
                     bFailedToConnect = true;
                 }
@@ -664,7 +664,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
         /// Reads the logged-in user's access level. m_AccessLevel is changed only after both the
         /// query and the logout succeed.
         /// </summary>
-        public bool getLoginUser(bool enableMesssageBox)
+        public bool getLoginUser(bool enableMessageBox)
         {
             try
             {
@@ -683,7 +683,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 
                 UserInformation userInformation = new UserInformation();
 
-                // Init and logout run without message boxes whatever enableMesssageBox says. The
+                // Init and logout run without message boxes whatever enableMessageBox says. The
                 // flag only controls bFailedToConnect.
                 if (!controllerInit(soapController, false))
                 {
@@ -714,7 +714,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     return false;
                 }
                 logger.Error("FrontPanelTemplateDlg : getLoginUser(): ex = " + ex.Message);
-                if (enableMesssageBox)
+                if (enableMessageBox)
                 {
                     bFailedToConnect = true;
                 }

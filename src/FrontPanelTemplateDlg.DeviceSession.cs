@@ -86,7 +86,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
             return nWorkflowCnt;
         }
 
-        public bool controllerInit(ISoapContoller soapController,bool enableMessegeBox)
+        public bool controllerInit(ISoapContoller soapController,bool enableMessageBox)
         {
             logger.Debug("FrontPanelTemplate : controllerInit was called...");
             // When the password policy applies and the user status check fails, nothing is sent to
@@ -106,7 +106,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 if(!soapController.InitProc())
                 {
                     logger.Error("FrontPanelTemplateDlg : controllerInit() : InitProc() ERROR");
-                    if (enableMessegeBox)
+                    if (enableMessageBox)
                     {
                         bChangedItem = false;
                         controlInitError = true;
