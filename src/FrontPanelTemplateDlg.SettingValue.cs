@@ -552,32 +552,32 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 }
 
                 //workflow
-                List<WorkflowSettingsValue.WorkflowData> dataSetList = new List<WorkflowSettingsValue.WorkflowData>();
+                List<WorkflowSettingsValue.WorkflowData> workflowDataList = new List<WorkflowSettingsValue.WorkflowData>();
 
                 // Each row of the index-item table becomes one WorkflowData. The columns are used
                 // as 0 = name, 1 = category index, 2 = instruction, 3 = property bit flags.
                 foreach (DataRow dr in workflowSettingsDataSet.DataTable2.Rows)
                 {
-                    WorkflowSettingsValue.WorkflowData dataSet = new WorkflowSettingsValue.WorkflowData();
+                    WorkflowSettingsValue.WorkflowData workflowData = new WorkflowSettingsValue.WorkflowData();
 
                     //items
-                    m_strItems.Name = dataSet.sItemName = dr[0].ToString();
+                    m_strItems.Name = workflowData.sItemName = dr[0].ToString();
 
                     m_strItems.IndexItemCategory = Convert.ToInt32(dr[1]);
                     // Category indexes 0 to 3 map directly; any other value falls back to
                     // manualInput.
                     switch (Convert.ToInt32(dr[1]))
                     {
-                        case 0: dataSet.indexCategory = WorkflowSettingsValue.IndexCategory.automaticInput; break;
-                        case 1: dataSet.indexCategory = WorkflowSettingsValue.IndexCategory.autocomplete; break;
-                        case 2: dataSet.indexCategory = WorkflowSettingsValue.IndexCategory.calendar; break;
-                        case 3: dataSet.indexCategory = WorkflowSettingsValue.IndexCategory.other; break;
-                        default: dataSet.indexCategory = WorkflowSettingsValue.IndexCategory.manualInput; break;
+                        case 0: workflowData.indexCategory = WorkflowSettingsValue.IndexCategory.automaticInput; break;
+                        case 1: workflowData.indexCategory = WorkflowSettingsValue.IndexCategory.autocomplete; break;
+                        case 2: workflowData.indexCategory = WorkflowSettingsValue.IndexCategory.calendar; break;
+                        case 3: workflowData.indexCategory = WorkflowSettingsValue.IndexCategory.other; break;
+                        default: workflowData.indexCategory = WorkflowSettingsValue.IndexCategory.manualInput; break;
                     }
 
 
                     m_strItems.InstructionMessage = dr[2].ToString();
-                    dataSet.sInstructionMessage = dr[2].ToString();
+                    workflowData.sInstructionMessage = dr[2].ToString();
 
                     m_strItems.Property = Convert.ToInt32(dr[3]);
                     // Bit 1 enables multiple selection. Bit 16 works inverted: when set, the item
@@ -585,40 +585,40 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     // 17 gives multiple selection On and must-select Off.
                     if ((m_strItems.Property & nMULTIPLE) != 0)
                     {
-                        dataSet.bMultipleSelected = WorkflowSettingsValue.OnOff.On;
+                        workflowData.bMultipleSelected = WorkflowSettingsValue.OnOff.On;
                     }
                     else
                     {
-                        dataSet.bMultipleSelected = WorkflowSettingsValue.OnOff.Off;
+                        workflowData.bMultipleSelected = WorkflowSettingsValue.OnOff.Off;
                     }
 
                     if ((m_strItems.Property & nALLOWNOSELECT) != 0)
                     {
-                        dataSet.bMustSelect = WorkflowSettingsValue.OnOff.Off;
+                        workflowData.bMustSelect = WorkflowSettingsValue.OnOff.Off;
                     }
                     else
                     {
-                        dataSet.bMustSelect = WorkflowSettingsValue.OnOff.On;
+                        workflowData.bMustSelect = WorkflowSettingsValue.OnOff.On;
                     }
 
                     if ((m_strItems.Property & nNEWITEM) != 0)
                     {
-                        dataSet.bNewItem = WorkflowSettingsValue.OnOff.On;
+                        workflowData.bNewItem = WorkflowSettingsValue.OnOff.On;
                     }
                     else
                     {
-                        dataSet.bNewItem = WorkflowSettingsValue.OnOff.Off;
+                        workflowData.bNewItem = WorkflowSettingsValue.OnOff.Off;
                     }
 
                     // Looks up the item's values by name. The cast throws InvalidCastException if
                     // the stored entry is not a List<String>, and a missing name behaves according
                     // to how m_Items is typed.
-                    dataSet.itemDataList = (List<String>)m_Items[m_strItems.Name];
+                    workflowData.itemDataList = (List<String>)m_Items[m_strItems.Name];
 
-                    dataSetList.Add(dataSet);
+                    workflowDataList.Add(workflowData);
                 }
 
-                workflowSettingsValue.WorkFlowList = dataSetList;
+                workflowSettingsValue.WorkFlowList = workflowDataList;
 
 
                 logger.Debug("FrontPanelTemplateDlg : generateSettingValue() Finish");
