@@ -609,7 +609,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
 		private void comboBox_Color_mode_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			int colorModeIndex = this.comboBox_Color_mode.SelectedIndex;
-			if (colorModeIndex == 0)
+			if (colorModeIndex == (int)CommandParam.IMAGE_MODE.BW)
 			{
 				this.panelBlackWhite.Visible = true;
 				this.panelColorGrayscale.Visible = false;

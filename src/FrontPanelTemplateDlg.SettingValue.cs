@@ -277,8 +277,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     workflowSettingsValue.LoginUserPasswordSpecified = true;
                 }
 
-                WorkflowSettingsValue.CommonSettings commonSettings;
-                commonSettings = new WorkflowSettingsValue.CommonSettings();
+                WorkflowSettingsValue.CommonSettings commonSettings = new WorkflowSettingsValue.CommonSettings();
 
                 // The case numbers are combo box positions, so the item order in the combo boxes
                 // must match these switches. Index -1 (no selection) and any extra item leave the
@@ -353,8 +352,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                     workflowSettingsValue.ImageModeData = WorkflowSettingsValue.ImageMode.Certificate;
                 }
 
-                WorkflowSettingsValue.BlackAndWhite blackAndWhite;
-                blackAndWhite = new WorkflowSettingsValue.BlackAndWhite();
+                WorkflowSettingsValue.BlackAndWhite blackAndWhite = new WorkflowSettingsValue.BlackAndWhite();
 
                 switch (comboBox_FileType_BWValue)
                 {
@@ -386,8 +384,7 @@ namespace SELLELOR.Applications.FrontPanelTemplate.GUI
                 }
                 workflowSettingsValue.BlackAndWhiteData = blackAndWhite;
 
-                WorkflowSettingsValue.ColorGrayscale colorGrayscale;
-                colorGrayscale = new WorkflowSettingsValue.ColorGrayscale();
+                WorkflowSettingsValue.ColorGrayscale colorGrayscale = new WorkflowSettingsValue.ColorGrayscale();
 
 
                 switch (comboBox_filetype_ColorValue)
